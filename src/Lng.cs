@@ -39,7 +39,7 @@ class Lng
                   // Drops the four-character ".lng" extension and any folder part, so
                   // "C:\Lang\English.lng" becomes "English".
                   sLanguageName = sFilename.Substring(0, sFilename.Length - 4);
-                  sLanguageName = sLanguageName.Substring(sLanguageName.LastIndexOf('\\') + 1);
+                  sLanguageName = sLanguageName.Substring(sLanguageName.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
 
                   newItem = (ToolStripMenuItem)mnuItem.DropDownItems.Add(sLanguageName, null, onClick);
                   // The check mark compares names case-sensitively, so a current language loaded
@@ -68,7 +68,7 @@ class Lng
               foreach (var sFilename in saLanguageFiles)
               {
                   sLanguageName = sFilename.Substring(0, sFilename.Length - 4);
-                  sLanguageName = sLanguageName.Substring(sLanguageName.LastIndexOf('\\') + 1);
+                  sLanguageName = sLanguageName.Substring(sLanguageName.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
 
                   cmbComboBox.Items.Add(sLanguageName);
               }
@@ -245,6 +245,15 @@ class Lng
           return sString;
       }
 
+      /// <summary>
+      /// Takes the arguments one by one and fills {0}, {1} and so on the same way as the '\0'
+      /// joined form.
+      /// </summary>
+      public static string Str(string sId, string sDefault, params string[] saParams)
+      {
+          return Str(sId, sDefault, string.Join("\0", saParams));
+      }
+
       public static string Str(string sId, string sDefault)
       {
           // With an empty table every key resolves to its default, which is the state of the
@@ -302,11 +311,11 @@ class Lng
 
       private static string GetFileName(string sFileName)
       {
-          // This variant returns "" for a name without a backslash, so GetFiles only keeps full
+          // This variant returns "" for a name without a folder separator, so GetFiles only keeps full
           // paths.
           if (string.IsNullOrEmpty(sFileName)) { return ""; }
 
-          int i = sFileName.LastIndexOf('\\');
+          int i = sFileName.LastIndexOfAny(new char[] { '\\', '/' });
           if (i < 0) { return ""; }
           return StrMid(sFileName, i + 1);
       }

@@ -88,6 +88,7 @@ public static class WinAPI
   public const uint SHGFI_ICON = 0x000000100;     // get icon 
   public const uint SHGFI_LARGEICON = 0x000000000;    // get large icon 
   public const uint SHGFI_SMALLICON = 0x000000001;    // get small icon 
+  public const uint SHGFI_TYPENAME = 0x000000400;     // get type name 
 
   /// <summary>
   /// Layout must match the native SHFILEINFO; the fixed lengths 260 and 80 set the marshalled size

@@ -237,6 +237,7 @@ namespace DrivePurge
             prDummy.Pattern = saFields[0].ToLowerInvariant();
             // Only the exact text "1" makes a pattern checked by default.
             prDummy.CheckDefault = saFields[1] == "1" ? true : false;
+            prDummy.Checked = prDummy.CheckDefault;
             prDummy.CategoryName = saFields[2].ToLowerInvariant();
             // Title and icon are looked up now, so the category must be defined earlier, in this
             // or a previous package; otherwise both stay empty.

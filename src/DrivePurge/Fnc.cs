@@ -250,9 +250,9 @@ namespace DrivePurge
         {
             if (string.IsNullOrEmpty(sFileName)) { return ""; }
 
-            int i = sFileName.LastIndexOf('\\');
+            int i = sFileName.LastIndexOfAny(new char[] { '\\', '/' });
 
-            // Unlike the Lng variant, a name without a backslash is returned whole.
+            // Unlike the Lng variant, a name without a folder separator is returned whole.
             if (i < 0) { return sFileName; }
             return StrMid(sFileName, i + 1);
         }
@@ -273,7 +273,7 @@ namespace DrivePurge
         {
             if (string.IsNullOrEmpty(sFileName)) { return ""; }
 
-            int i = sFileName.LastIndexOf('\\');
+            int i = sFileName.LastIndexOfAny(new char[] { '\\', '/' });
 
             if (i < 0) { return ""; }
             return StrLeft(sFileName, i);
@@ -283,7 +283,7 @@ namespace DrivePurge
         {
             if (string.IsNullOrEmpty(sFileName)) { return ""; }
 
-            int i = sFileName.LastIndexOf('\\');
+            int i = sFileName.LastIndexOfAny(new char[] { '\\', '/' });
 
             if (i < 0) { return ""; }
             // GetFileDir returns the folder without its trailing backslash, this one with it;

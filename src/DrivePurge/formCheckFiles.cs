@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using CleanerDrive;
+using static DrivePurge.CleanerDrive;
 
 namespace DrivePurge
 {

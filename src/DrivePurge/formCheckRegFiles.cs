@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using CleanerSysTrack;
+using static DrivePurge.CleanerSysTrack;
 using Microsoft.Win32;
 
 namespace DrivePurge

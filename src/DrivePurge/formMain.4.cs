@@ -12,17 +12,6 @@ using Microsoft.Win32;
 
 namespace DrivePurge {
   public partial class formMain : System.Windows.Forms.Form {
-    private enum EWorkRegion: int {
-      SysClean,
-      DriveClean,
-      TrackClean
-    }
-    
-    private enum EWorkType: int {
-      Analyze,
-      Cleanup
-    }
-    
     private void btnTrackCleanup_Click(object sender, System.EventArgs e) {
 
       // Löschen starten? Warnung anzeigen?
@@ -55,7 +44,7 @@ namespace DrivePurge {
       long lSysCleanInitFiles = 0;
       long lSysCleanInitSize = 0;
       long lSyscleanInitRegs = 0;
-      long i;
+      int i;
       for (i = 0; i < this.TrackClean.ResultList.Count; i++) {
         lSysCleanInitFiles += this.TrackClean.ResultList[i].CheckedFiles;
         lSysCleanInitSize += this.TrackClean.ResultList[i].CheckedSize;
@@ -524,6 +513,7 @@ namespace DrivePurge {
         PatRec.CategoryName = "dp_internal_userdefpatterns";
         PatRec.CategoryTitle = Lng.Str("Main.Drive.Patterns.UserDefined", "Benutzerdefinierte Patterns");
         PatRec.CheckDefault = true;
+        PatRec.Checked = PatRec.CheckDefault;
         PatRec.Icon = "";
         PatRec.Pattern = sPattern;
         PatRec.Title = "";

@@ -38,10 +38,6 @@ namespace DrivePurge
         bool priv_WorkProgress = false;
         EWorkType priv_CurrentWorkType = EWorkType.Analyze;
         bool priv_NoTreeViewCheckUpdate = false;
-        EWorkRegion priv_CurrentWorkRegion = EWorkRegion.SysClean;
-        CleanerSysTrack SysClean;
-        CleanerDrive DriveClean;
-        CleanerSysTrack TrackClean;
 
 #endregion
 

@@ -9,11 +9,6 @@ namespace DrivePurge
 	{
 		#region "    *** Component Designer generated code ***"
 
-		/// <summary>
-		/// This container holds the non-control components (image lists, menus, dialogs) that need
-		/// disposal along with the form, and Dispose releases it as one unit.
-		/// </summary>
-		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.TreeView tvSys;
 		private System.Windows.Forms.ImageList ilCleanup;
 		private System.Windows.Forms.Button btnSysAnalyze;
@@ -146,67 +141,9 @@ namespace DrivePurge
 		private System.Windows.Forms.Button btnSysSelect;
 		private System.Windows.Forms.Button btnTrackSelect;
 
-		/// <summary>
-		/// Releases the components this form owns, then lets the base Form release the rest, its
-		/// window handle included. When disposing is false (a finalizer call), only base.Dispose
-		/// runs, so other managed objects are not touched.
-		/// </summary>
-		protected override void Dispose(bool disposing)
-		{
-			// Managed objects are disposed only on an explicit Dispose call. A finalizer may run
-			// after they have already been finalized, so touching them then is not allowed.
-			if (disposing) {
-				// The container can be null when no designer component registered with it, and
-				// calling Dispose on it then would throw.
-				if (components != null) {
-					components.Dispose();
-				}
-			}
-			// This must run on both paths and last, so the base Form can finish its own cleanup
-			// after the child components are gone.
-			base.Dispose(disposing);
-		}
-
 		#endregion
 
-		#region "    *** Enums ***"
-		/// <summary>
-		/// Each cleanup area (system, track, drive) has a preview value and a real cleanup value,
-		/// so the same area can be scanned without removing anything. Adding an area means adding
-		/// both of its values.
-		/// </summary>
-		public enum EWorkType
-		{
-			/// <summary>
-			/// This is the first member, so it is the enum's default (0). A field of this type
-			/// starts here unless it is set otherwise.
-			/// </summary>
-			WorkType_None,
-            WorkType_Main,
-			WorkType_SystemCleanup,
-			WorkType_SystemCleanupPreview,
-			WorkType_TrackCleanup,
-			WorkType_TrackCleanupPreview,
-			WorkType_DriveCleanup,
-			WorkType_DriveCleanupPreview
-		}
-		#endregion
 		#region "    *** Private variables ***"
-        /// <summary>
-        /// Every flag below starts false, which is the form's idle state until some operation sets
-        /// it.
-        /// </summary>
-        private bool priv_WorkProgress = false;
-        /// <summary>
-        /// This starts as WorkType_None, so no operation counts as running until a work type is
-        /// assigned.
-        /// </summary>
-        private EWorkType priv_CurrentWorkType = EWorkType.WorkType_None;
-        /// <summary>
-        /// Its name marks it as a switch for holding back tree view check-state updates. All of
-        /// these flags are plain fields with no locking, so only the UI thread should touch them.
-        /// </summary>
-        private bool priv_NoTreeViewCheckUpdate = false;
         private bool priv_NoPosSizeUpdate = false;
         /// <summary>
         /// Its name ties it to changing list view check boxes across a multi-item selection. Like

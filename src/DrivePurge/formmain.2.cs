@@ -366,9 +366,8 @@ namespace DrivePurge {
             HlpMain.GetListViewItemState(lvDrvLocations, ref Settings.Cleanup.DriveClean.LocationState, false);
             Settings.Cleanup.DriveClean.RecentFolders.Clear();
             foreach (ListViewItem lvi in this.lvDrvLocations.Items) {
-                // Drive entries have tags that end in ":\", such as "C:\". Only user-added folders
-                // are kept in RecentFolders.
-                if (!lvi.Tag.ToString().EndsWith(":\\")) {
+                // Only user-added folders, marked "DP_Category", are kept in RecentFolders.
+                if (lvi.ImageKey == "DP_Category") {
                     Settings.Cleanup.DriveClean.RecentFolders.Add(lvi.Text);
                 }
             }
@@ -595,9 +594,11 @@ namespace DrivePurge {
 
             formCheckRegFiles FileWindow = new formCheckRegFiles();
             FileWindow.pub_ResultFileList = SysClean.ResultList[IndexResultList].FileList;
+            FileWindow.pub_ResultRegistryList = SysClean.ResultList[IndexResultList].RegistryList;
             if (FileWindow.ShowDialog(this) == DialogResult.OK) {
                 SysClean.ResultList[IndexResultList].FileList = FileWindow.pub_ResultFileList;
-                // Totals are recalculated after the file list is replaced, so the displayed counts
+                SysClean.ResultList[IndexResultList].RegistryList = FileWindow.pub_ResultRegistryList;
+                // Totals are recalculated after the lists are replaced, so the displayed counts
                 // and sizes match the new selection.
                 SysClean.RecalculateResultValues(IndexResultList);
                 this.SysShowAnalyzeResults();
