@@ -57,6 +57,7 @@ public static class WinAPI
   /// uCmd takes a GW_ relationship value such as GW_OWNER.
   /// </summary>
   [DllImport("user32.dll", ExactSpelling = true, CharSet = CharSet.Auto)] public static extern IntPtr GetWindow(HandleRef hWnd, Int32 uCmd);
+  public const Int32 GW_OWNER = 4;
 
   [DllImport("user32.dll", CharSet = CharSet.Auto, SetLastError = true)]
   public static extern bool EnumWindows(EnumThreadWindowsCallback callback, IntPtr extraData);
@@ -142,6 +143,29 @@ public static class WinAPI
 
   [DllImport("shell32.dll")]
   public static extern int SHGetKnownFolderPath([MarshalAs(UnmanagedType.LPStruct)] Guid rfid, uint dwFlags, IntPtr hToken, out IntPtr pszPath);
+
+  // SHFileOperation
+  [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
+  public struct SHFILEOPSTRUCT
+  {
+    public IntPtr hwnd;
+    public UInt32 wFunc;
+    [MarshalAs(UnmanagedType.LPTStr)] public string pFrom;   // paths separated by NUL, ending in two NULs
+    [MarshalAs(UnmanagedType.LPTStr)] public string pTo;
+    public UInt16 fFlags;
+    public Int32 fAnyOperationsAborted;
+    public IntPtr hNameMappings;
+    [MarshalAs(UnmanagedType.LPTStr)] public string lpszProgressTitle;
+  }
+
+  public const uint FO_DELETE = 0x0003;
+  public const ushort FOF_SILENT = 0x0004;
+  public const ushort FOF_NOCONFIRMATION = 0x0010;
+  public const ushort FOF_ALLOWUNDO = 0x0040;
+  public const ushort FOF_NOERRORUI = 0x0400;
+
+  [DllImport("shell32.dll", CharSet = CharSet.Auto)]
+  public static extern Int32 SHFileOperation(ref SHFILEOPSTRUCT lpFileOp);
 
   #endregion
 

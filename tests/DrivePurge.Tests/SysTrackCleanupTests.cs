@@ -1,0 +1,170 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DrivePurge;
+using Microsoft.Win32;
+using Xunit;
+
+namespace DrivePurge.Tests
+{
+  /// <summary>
+  /// System cleanup and user trails, on the shipped packages: their tasks look in the folders
+  /// under this test run's home and in its registry.
+  /// </summary>
+  public class SysTrackCleanupTests : ProgramDriver
+  {
+    private const string MuiCacheKey = "Software\\Classes\\Local Settings\\Software\\Microsoft\\Windows\\Shell\\MuiCache";
+    private const string RunMruKey = "Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\RunMRU";
+    private readonly string Temp;
+    private readonly string Trash;
+
+    public SysTrackCleanupTests()
+    {
+      Temp = Path.Combine(Home, ".local/share/Temp");
+      Trash = Path.Combine(Home, ".local/share/Trash/files");
+      foreach (string folder in new[] { Temp, Trash }) {
+        if (Directory.Exists(folder)) Directory.Delete(folder, true);
+      }
+      Registry.CurrentUser.DeleteSubKeyTree(MuiCacheKey, false);
+      Registry.CurrentUser.DeleteSubKeyTree(RunMruKey, false);
+    }
+
+    private CleanerSysTrack SysClean { get { return Get<CleanerSysTrack>("SysClean"); } }
+
+    private TreeNode TaskNode(string treeView, string title)
+    {
+      return Get<TreeView>(treeView).Nodes.Cast<TreeNode>().SelectMany(c => c.Nodes.Cast<TreeNode>()).First(n => n.Text == title);
+    }
+
+    private void SelectResult(string listView, string title)
+    {
+      ListView lv = Get<ListView>(listView);
+      foreach (ListViewItem item in lv.Items) item.Selected = item.Text == title;
+    }
+
+    [Fact]
+    public void AnalyzeFindsTheFilesOfTheCheckedTasksOnly()
+    {
+      string tempFile = MakeFile(Path.Combine(Temp, "setup/a.tmp"), 2048);
+      MakeFile(Path.Combine(Home, ".local/share/D3DSCache/shader.bin"));
+      Start();
+
+      Click("btnSysAnalyze_Click");
+
+      CleanerSysTrack.CResultRecord result = Assert.Single(SysClean.ResultList);
+      Assert.Equal(tempFile, Assert.Single(result.FileList).FullPath.Replace('\\', '/'));
+      ListView lvSys = Get<ListView>("lvSys");
+      Assert.Equal("Windows", Assert.Single(lvSys.Items.Cast<ListViewItem>()).Group.Header);
+      Assert.Contains("Found 1 files with 2 KB and 0 registry entries.", ReportText);
+      Assert.True(Get<Button>("btnSysCleanup").Enabled);
+
+      // Unchecking every task of a category unchecks the category; its tasks are then skipped.
+      TreeNode windows = TaskNode("tvSys", "Temporäre Dateien des Benutzers").Parent;
+      foreach (TreeNode task in windows.Nodes) task.Checked = false;
+      Assert.False(windows.Checked);
+      Click("btnSysAnalyze_Click");
+      Assert.Empty(SysClean.ResultList);
+    }
+
+    [Fact]
+    public void ChangeSelectionHandsTheFilesAndRegistryEntriesOverAndBack()
+    {
+      Registry.CurrentUser.CreateSubKey(MuiCacheKey).SetValue("app.exe", "App");
+      Start();
+      TaskNode("tvSys", "Zwischenspeicher der Programmnamen (MUICache)").Checked = true;
+      Click("btnSysAnalyze_Click");
+      SelectResult("lvSys", "Zwischenspeicher der Programmnamen (MUICache)");
+      Assert.True(Get<Button>("btnSysSelect").Enabled);
+
+      int shown = -1;
+      Answer(dialog => {
+        shown = Control<ListView>(dialog, "lvRegistry").VirtualListSize;
+        Call(dialog, "pmnuRegistryCheckNone_Click", dialog, System.EventArgs.Empty);
+        Control<Button>(dialog, "btnOk").PerformClick();
+      });
+      Click("pmnuSysCheck_Click");
+
+      Assert.Equal(1, shown);
+      CleanerSysTrack.CResultRecord result = SysClean.ResultList.Single(r => r.RegistryList.Count > 0);
+      Assert.False(result.RegistryList[0].Checked);
+      Assert.Equal(0, result.CheckedRegistry);
+
+      // "Remove task" drops the result.
+      Click("pmnuSysRemove_Click");
+      Assert.Empty(SysClean.ResultList);
+    }
+
+    [Fact]
+    public void CleanupMovesCheckedFilesAndEmptiedFoldersToTheRecycleBin()
+    {
+      string file = MakeFile(Path.Combine(Temp, "setup/a.tmp"));
+      Registry.CurrentUser.CreateSubKey(MuiCacheKey).SetValue("app.exe", "App");
+      Start();
+      TaskNode("tvSys", "Zwischenspeicher der Programmnamen (MUICache)").Checked = true;
+      Click("btnSysAnalyze_Click");
+
+      var dialogs = Answer(Ok, Ok);
+      Click("btnSysCleanup_Click");
+
+      Assert.Equal(new[] { "System cleanup", "System cleanup" }, dialogs);
+      Assert.False(File.Exists(file));
+      Assert.False(Directory.Exists(Path.GetDirectoryName(file)));
+      Assert.True(File.Exists(Path.Combine(Trash, "a.tmp")));
+      Assert.True(Directory.Exists(Path.Combine(Trash, "setup")));
+      Assert.Null(Registry.CurrentUser.OpenSubKey(MuiCacheKey));
+      Assert.Empty(SysClean.ResultList);
+      Assert.Contains("All selected files and registry entries have been removed.", ReportText);
+    }
+
+    [Fact]
+    public void CleanupWithoutRecycleBinDeletesAndKeepsFoldersWhenAsked()
+    {
+      string file = MakeFile(Path.Combine(Temp, "setup/a.tmp"));
+      Settings.Initialize();
+      Settings.Load();
+      Settings.Cleanup.SysClean.DeleteToRecycleBin = false;
+      Settings.Cleanup.SysClean.RemoveEmptyFolders = false;
+      Settings.Cleanup.ShowCleanupWarning = false;
+      Settings.Save();
+      Start();
+      Click("btnSysAnalyze_Click");
+
+      Answer(Ok);
+      Click("btnSysCleanup_Click");
+
+      Assert.False(File.Exists(file));
+      Assert.True(Directory.Exists(Path.GetDirectoryName(file)));
+      Assert.False(Directory.Exists(Trash) && Directory.EnumerateFileSystemEntries(Trash).Any());
+    }
+
+    [Fact]
+    public void UserTrailsAnalyzeReviewAndDeleteFilesAndRegistryEntries()
+    {
+      string recent = MakeFile(Path.Combine(Home, ".config/Microsoft/Windows/Recent/letter.lnk"));
+      Registry.CurrentUser.CreateSubKey(RunMruKey).SetValue("a", "notepad\\1");
+      Start();
+
+      Click("btnTrackAnalyze_Click");
+      CleanerSysTrack TrackClean = Get<CleanerSysTrack>("TrackClean");
+      Assert.Equal(2, TrackClean.ResultList.Count);
+      Assert.Contains("Found 1 files with 0 Bytes and 1 registry entries.", ReportText);
+
+      // The recent documents stay: unchecked in their dialog.
+      SelectResult("lvTrack", "Zuletzt verwendete Dokumente");
+      Answer(dialog => {
+        Call(dialog, "pmnuFilesCheckNone_Click", dialog, System.EventArgs.Empty);
+        Control<Button>(dialog, "btnOk").PerformClick();
+      });
+      Click("pmnuTrackCheck_Click");
+
+      Settings.Cleanup.TrackClean.DeleteToRecycleBin = false;
+      Answer(Ok, Ok);
+      Click("btnTrackCleanup_Click");
+
+      Assert.True(File.Exists(recent));
+      Assert.Null(Registry.CurrentUser.OpenSubKey(RunMruKey));
+      Assert.Empty(TrackClean.ResultList);
+      File.Delete(recent);
+    }
+  }
+}
