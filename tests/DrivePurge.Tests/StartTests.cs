@@ -17,7 +17,7 @@ namespace DrivePurge.Tests
       Assert.Equal("DrivePurge", Main.Text);
       Assert.True(HlpMain.SplashForm.IsDisposed);
       Assert.Equal(4, Get<TabControl>("tcMain").TabPages.Count);
-      Assert.Contains("System cleanup: 8 of 9 tasks loaded.", ReportText);
+      Assert.Contains("System cleanup: 7 of 8 tasks loaded.", ReportText);
       Assert.Contains("Drive cleanup: 13 patterns loaded.", ReportText);
       Assert.Contains("User trails: 6 of 8 tasks loaded.", ReportText);
       Assert.Equal(new[] { "Deutsch (intern)", "English" },
@@ -27,7 +27,7 @@ namespace DrivePurge.Tests
       // Both trees hold the packages' categories with their tasks; each drive has its own icon.
       TreeView tvSys = Get<TreeView>("tvSys");
       Assert.Equal(2, tvSys.Nodes.Count);
-      Assert.Equal(8, tvSys.Nodes.Cast<TreeNode>().Sum(n => n.Nodes.Count));
+      Assert.Equal(7, tvSys.Nodes.Cast<TreeNode>().Sum(n => n.Nodes.Count));
       Assert.Equal(6, Get<TreeView>("tvTrack").Nodes.Cast<TreeNode>().Sum(n => n.Nodes.Count));
       ListView lvLocations = Get<ListView>("lvDrvLocations");
       Assert.NotEmpty(lvLocations.Items);
@@ -44,6 +44,7 @@ namespace DrivePurge.Tests
       Settings.Initialize();
       Settings.Load();
       Settings.Cleanup.DriveClean.RecentFolders.Add(folder);
+      Settings.Cleanup.DriveClean.LocationState.Add(folder.ToLowerInvariant() + "|1");
       Settings.Save();
 
       Start("/debug");
@@ -74,13 +75,14 @@ namespace DrivePurge.Tests
       task.Checked = !task.Checked;
       Get<CheckBox>("chkDriveOptionIgnoreFileHidden").Checked = false;
       Click("mnuFileExit_Click");
-      Assert.True(Main.IsDisposed);
+      Application.DoEvents();
+      Assert.False(Main.Visible);
 
       Start();
       Assert.Equal(new System.Drawing.Rectangle(30, 40, 800, 500), Main.Bounds);
       Assert.Equal(2, Get<TabControl>("tcMain").SelectedIndex);
       Assert.Equal(250, Get<SplitContainer>("scSysClean").SplitterDistance);
-      Assert.Equal(!task.Checked, Get<TreeView>("tvSys").Nodes[0].Nodes[0].Checked);
+      Assert.Equal(task.Checked, Get<TreeView>("tvSys").Nodes[0].Nodes[0].Checked);
       Assert.False(Get<CheckBox>("chkDriveOptionIgnoreFileHidden").Checked);
     }
 

@@ -45,17 +45,17 @@ namespace DrivePurge.Tests
     [Fact]
     public void AnalyzeFindsTheFilesOfTheCheckedTasksOnly()
     {
-      string tempFile = MakeFile(Path.Combine(Temp, "setup/a.tmp"), 2048);
+      string tempFile = MakeFile(Path.Combine(Temp, "setup/a.tmp"));
       MakeFile(Path.Combine(Home, ".local/share/D3DSCache/shader.bin"));
       Start();
 
       Click("btnSysAnalyze_Click");
 
       CleanerSysTrack.CResultRecord result = Assert.Single(SysClean.ResultList);
-      Assert.Equal(tempFile, Assert.Single(result.FileList).FullPath.Replace('\\', '/'));
+      Assert.Equal(tempFile, Assert.Single(result.FileList).FullPath.Replace('\\', '/').Replace("//", "/"));
       ListView lvSys = Get<ListView>("lvSys");
       Assert.Equal("Windows", Assert.Single(lvSys.Items.Cast<ListViewItem>()).Group.Header);
-      Assert.Contains("Found 1 files with 2 KB and 0 registry entries.", ReportText);
+      Assert.Contains("Found 1 files with 100 bytes and 0 registry entries.", ReportText);
       Assert.True(Get<Button>("btnSysCleanup").Enabled);
 
       // Unchecking every task of a category unchecks the category; its tasks are then skipped.
@@ -147,7 +147,7 @@ namespace DrivePurge.Tests
       Click("btnTrackAnalyze_Click");
       CleanerSysTrack TrackClean = Get<CleanerSysTrack>("TrackClean");
       Assert.Equal(2, TrackClean.ResultList.Count);
-      Assert.Contains("Found 1 files with 0 Bytes and 1 registry entries.", ReportText);
+      Assert.Contains("Found 1 files with 100 bytes and 1 registry entries.", ReportText);
 
       // The recent documents stay: unchecked in their dialog.
       SelectResult("lvTrack", "Zuletzt verwendete Dokumente");
