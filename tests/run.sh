@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # Builds the Windows stand-in, the program and its tests, runs the tests under Xvfb with Mono and
-# ends with one line "N passed, N failed". Exits non-zero when the build or a test fails.
+# ends with one line "N passed, N failed". Exits non-zero when the build or a test fails; a run
+# that hangs (a message box nobody answers) is stopped after 20 minutes.
 set -u
 top=$(cd "$(dirname "$0")/.." && pwd)
 cd "$top"
@@ -13,7 +14,7 @@ out="$top/tests/DrivePurge.Tests/bin/Debug/net48"
 testhome=$(mktemp -d)
 log=$(mktemp)
 HOME="$testhome" MONO_IOMAP=all LD_LIBRARY_PATH="$top/stubs" PATH="$top/stubs:$PATH" \
-  xvfb-run -a mono "$runner/xunit.console.exe" "$out/DrivePurge.Tests.dll" -noappdomain -parallel none "$@" 2>&1 | tee "$log"
+  xvfb-run -a timeout 1200 mono "$runner/xunit.console.exe" "$out/DrivePurge.Tests.dll" -noappdomain -parallel none "$@" 2>&1 | tee "$log"
 summary=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" "$log" | tail -n 1)
 rm -rf "$testhome" "$log"
 if [ -z "$summary" ]; then
