@@ -67,6 +67,30 @@ namespace DrivePurge.Tests
     }
 
     [Fact]
+    public void AnalyzeShowsTheProgressPanelWhoseCancelStopsIt()
+    {
+      for (int i = 0; i < 50; i++) MakeFile(Path.Combine(Temp, "many/" + i + "/a.tmp"));
+      Start();
+      bool progressShown = false;
+      var timer = new Timer { Interval = 1 };
+      timer.Tick += (s, e) => {
+        if (!Get<Panel>("pnlProgress").Visible) return;
+        progressShown = true;
+        timer.Stop();
+        Get<Button>("btnProgressCancel").PerformClick();
+      };
+      timer.Start();
+
+      Click("btnSysAnalyze_Click");
+
+      Assert.True(progressShown);
+      Assert.Contains("Cancelled by the user.", ReportText);
+      Assert.False(Get<Panel>("pnlProgress").Visible);
+      Assert.True(Get<TabControl>("tcMain").Visible);
+      Assert.False(SysClean.pub_AnalyzeCancel);
+    }
+
+    [Fact]
     public void ChangeSelectionHandsTheFilesAndRegistryEntriesOverAndBack()
     {
       Registry.CurrentUser.CreateSubKey(MuiCacheKey).SetValue("app.exe", "App");
