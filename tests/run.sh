@@ -13,7 +13,7 @@ out="$top/tests/DrivePurge.Tests/bin/Debug/net48"
 # A home of its own keeps Mono's registry, the trash and the user folders of the tests apart.
 testhome=$(mktemp -d)
 log=$(mktemp)
-HOME="$testhome" MONO_IOMAP=all LD_LIBRARY_PATH="$top/stubs" PATH="$top/stubs:$PATH" \
+HOME="$testhome" MONO_IOMAP=all WinDir="$top/stubs" LD_LIBRARY_PATH="$top/stubs" PATH="$top/stubs:$PATH" \
   xvfb-run -a timeout 1200 mono "$runner/xunit.console.exe" "$out/DrivePurge.Tests.dll" -noappdomain -parallel none "$@" 2>&1 | tee "$log"
 summary=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" "$log" | tail -n 1)
 rm -rf "$testhome" "$log"

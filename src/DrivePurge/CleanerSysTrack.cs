@@ -421,7 +421,7 @@ namespace DrivePurge
                     }
 
                     //...check file existence
-                    sCurKey = Fnc.ExpandEnvVars(saValues[0], sPathFromRegistry).ToLowerInvariant();
+                    sCurKey = Fnc.ExpandEnvVars(saValues[0], sPathFromRegistry);
                     // A path ending in a backslash is tested as a folder, anything else as a file.
                     if (sCurKey.EndsWith("\\"))
                     {
@@ -628,14 +628,14 @@ namespace DrivePurge
                   else if (sCurKeyLC == "ignorefile" || sCurKeyLC == "excludefile")
                   {
                     // IgnoreFile format: "Path" or "Path|Filename". The path is stored in lower
-                    // case and with a trailing slash, so it can be matched as a prefix in
-                    // IsInIgnoreList.
+                    // case, with backslashes and a trailing slash, so it can be matched as a prefix
+                    // in IsInIgnoreList.
                     saValues = sCurValue.Split(new char[] {'|'}, 3);
 
                     IgnoreRec = new CTaskIgnoreRecord();
                     if (saValues.Length >= 1)
                     {
-                      IgnoreRec.Path = Fnc.AddPathSlash(Fnc.ExpandEnvVars(saValues[0], sPathFromRegistry)).ToLowerInvariant();
+                      IgnoreRec.Path = Fnc.AddPathSlash(Fnc.ExpandEnvVars(saValues[0], sPathFromRegistry).Replace('/', '\\')).ToLowerInvariant();
                     }
                     if (saValues.Length >= 2)
                     {
@@ -1220,14 +1220,15 @@ namespace DrivePurge
 
 
     /// <summary>
-    /// Comparison is done in lower case against ignore paths that were stored in lower case.
+    /// Comparison is done in lower case and with backslashes against ignore paths that were stored
+    /// the same way; "\/" (a folder joined to a name by Mono) counts as one separator.
     /// Directory entries match the folder and all subfolders by prefix. File entries need the
     /// prefix plus a matching name.
     /// </summary>
     private bool IsInIgnoreList(ref List<CTaskIgnoreRecord> IgnoreList, string sPath, 
                                 string sFilename, bool bIsDirectory)
     {
-      sPath = Fnc.AddPathSlash(sPath.ToLowerInvariant());
+      sPath = Fnc.AddPathSlash(sPath.ToLowerInvariant().Replace("\\/", "/").Replace('/', '\\'));
       sFilename = sFilename.ToLowerInvariant();
 
       foreach (CTaskIgnoreRecord IgnoreRec in IgnoreList)

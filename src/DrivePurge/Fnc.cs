@@ -824,7 +824,7 @@ namespace DrivePurge
         {
             string[] saFiles = new string[0];
      
-            saFiles = System.IO.Directory.GetFiles(sPath, sFileMask, soSearchOption);
+            saFiles = System.IO.Directory.GetFiles(sPath, "*", soSearchOption);
 
             if (saFiles.Length == 0) { return saFiles; }
 

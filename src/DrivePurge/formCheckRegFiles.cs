@@ -377,8 +377,8 @@ namespace DrivePurge
                 System.Diagnostics.Process ExplorerProcess = new System.Diagnostics.Process();
                 ExplorerProcess.StartInfo.FileName = Fnc.ExpandEnvVars(@"%WinDir%\explorer.exe");
                 // The Explorer argument "/select," opens the containing folder with the file
-                // highlighted.
-                ExplorerProcess.StartInfo.Arguments = "/select," + priv_FileLVItems[lvFiles.SelectedIndices[0]].Text;
+                // highlighted. The path is quoted so spaces do not split it into separate arguments.
+                ExplorerProcess.StartInfo.Arguments = "/select,\"" + priv_FileLVItems[lvFiles.SelectedIndices[0]].Text + "\"";
                 ExplorerProcess.StartInfo.UseShellExecute = true;
                 ExplorerProcess.Start();
             }

@@ -117,5 +117,18 @@ namespace DrivePurge.Tests
       Assert.True(File.Exists(kept));
       Assert.True(File.Exists(backup));
     }
+
+    [Fact]
+    public void PatternsFindNamesThatDifferFromThemInCase()
+    {
+      MakeFile(Path.Combine(Folder, "Thumbs.db"));
+      MakeFile(Path.Combine(Folder, "X.TMP"));
+      Start();
+      AddFolder();
+
+      Click("btnDriveAnalyze_Click");
+
+      Assert.Equal(2, Get<CleanerDrive>("DriveClean").Result.FileList.Count);
+    }
   }
 }

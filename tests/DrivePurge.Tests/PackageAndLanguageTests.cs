@@ -33,6 +33,21 @@ namespace DrivePurge.Tests
     }
 
     [Fact]
+    public void DetectFileWithCapitalLettersLoadsItsTask()
+    {
+      string chrome = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), "Google/Chrome/Application/chrome.exe");
+      Directory.CreateDirectory(Path.GetDirectoryName(chrome));
+      File.WriteAllText(chrome, "");
+      string error;
+      var track = new CleanerSysTrack();
+      bool loaded = track.LoadPackages(Settings.Config.AppPath + "Packages\\TrackClean\\", out error);
+      Directory.Delete(Path.Combine(Path.GetDirectoryName(chrome), "../.."), true);
+
+      Assert.True(loaded, error);
+      Assert.Contains(track.TaskList, t => t.Name == "chromecache");
+    }
+
+    [Fact]
     public void WrongPackageLinesGiveTheParsersMessage()
     {
       string folder = Path.Combine(Path.GetTempPath(), "dp-badpackages") + "/";

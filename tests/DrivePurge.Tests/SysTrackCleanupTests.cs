@@ -67,6 +67,21 @@ namespace DrivePurge.Tests
     }
 
     [Fact]
+    public void AnalyzeLeavesOutTheFolderAndTheFileTheTaskIgnores()
+    {
+      MakeFile(Path.Combine(Temp, "Low/c.txt"));
+      MakeFile(Path.Combine(Temp, "FXSAPIDebugLogFile.txt"));
+      MakeFile(Path.Combine(Temp, "a.tmp"));
+      MakeFile(Path.Combine(Temp, "sub/d.txt"));
+      Start();
+
+      Click("btnSysAnalyze_Click");
+
+      var names = Assert.Single(SysClean.ResultList).FileList.Select(f => f.FileName).OrderBy(n => n);
+      Assert.Equal(new[] { "a.tmp", "d.txt" }, names);
+    }
+
+    [Fact]
     public void AnalyzeShowsTheProgressPanelWhoseCancelStopsIt()
     {
       for (int i = 0; i < 50; i++) MakeFile(Path.Combine(Temp, "many/" + i + "/a.tmp"));
@@ -116,6 +131,40 @@ namespace DrivePurge.Tests
       // "Remove task" drops the result.
       Click("pmnuSysRemove_Click");
       Assert.Empty(SysClean.ResultList);
+    }
+
+    [Fact]
+    public void OpenFolderAndOpenWithRegEditHandOverTheSelectedEntry()
+    {
+      // Explorer and RegEdit of this test record their arguments and the LastKey value they find.
+      string windir = Path.Combine(Home, "windir");
+      Directory.CreateDirectory(windir);
+      string record = Path.Combine(windir, "record");
+      File.WriteAllText(Path.Combine(windir, "explorer.exe"), "#!/bin/sh\necho \"explorer $*\" >> " + record + "\n");
+      File.WriteAllText(Path.Combine(windir, "regedit.exe"), "#!/bin/sh\ngrep -A1 LastKey " + Home
+        + "/.mono/registry/CurrentUser/software/microsoft/windows/currentversion/applets/regedit/values.xml >> " + record + "\n");
+      System.Diagnostics.Process.Start("chmod", "+x " + windir + "/explorer.exe " + windir + "/regedit.exe").WaitForExit();
+      string oldWindir = System.Environment.GetEnvironmentVariable("WinDir");
+      System.Environment.SetEnvironmentVariable("WinDir", windir);
+      string file = MakeFile(Path.Combine(Temp, "a.tmp"));
+      Registry.CurrentUser.CreateSubKey(MuiCacheKey).SetValue("app.exe", "App");
+      Start();
+      TaskNode("tvSys", "Zwischenspeicher der Programmnamen (MUICache)").Checked = true;
+      Click("btnSysAnalyze_Click");
+
+      // The dialogs select their first entry when shown.
+      SelectResult("lvSys", "Temporäre Dateien des Benutzers");
+      Answer(dialog => Call(dialog, "pmnuFilesOpenFolder_Click", dialog, System.EventArgs.Empty));
+      Click("pmnuSysCheck_Click");
+      SelectResult("lvSys", "Zwischenspeicher der Programmnamen (MUICache)");
+      Answer(dialog => Call(dialog, "pmnuRegistryOpenRegEdit_Click", dialog, System.EventArgs.Empty));
+      Click("pmnuSysCheck_Click");
+      for (int i = 0; i < 100 && (!File.Exists(record) || File.ReadAllLines(record).Length < 3); i++) System.Threading.Thread.Sleep(100);
+      System.Environment.SetEnvironmentVariable("WinDir", oldWindir);
+
+      string recorded = File.ReadAllText(record);
+      Assert.Contains("explorer /select," + file, recorded.Replace('\\', '/').Replace("//", "/"));
+      Assert.Contains("HKEY_CURRENT_USER\\" + MuiCacheKey, recorded);
     }
 
     [Fact]
