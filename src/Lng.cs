@@ -311,8 +311,8 @@ class Lng
 
       private static string GetFileName(string sFileName)
       {
-          // This variant returns "" for a name without a folder separator, so GetFiles only keeps full
-          // paths.
+          // This variant returns "" for a name without a folder separator, so GetFiles only
+          // keeps full paths.
           if (string.IsNullOrEmpty(sFileName)) { return ""; }
 
           int i = sFileName.LastIndexOfAny(new char[] { '\\', '/' });
