@@ -180,7 +180,10 @@ public static class WinAPI
     SHGetFileInfo(sFileName, 0, ref shinfo, (UInt32)Marshal.SizeOf(shinfo), (SHGFI_ICON | (bSmall ? SHGFI_SMALLICON : SHGFI_LARGEICON)));
     if ((Int32)shinfo.hIcon != 0)
     {
-      return Icon.FromHandle(shinfo.hIcon);
+      // Icon.FromHandle does not own the handle, so a copy is returned and the handle destroyed.
+      Icon retVal = (Icon)Icon.FromHandle(shinfo.hIcon).Clone();
+      DestroyIcon(shinfo.hIcon);
+      return retVal;
     }
     return null;
   }

@@ -177,9 +177,9 @@ namespace DrivePurge
           if (sLine.StartsWith("#")) continue;    // Definition/Macro
           if (sLine.StartsWith("'")) continue;    // Einzeilige Kommentare
 
-          if (sLine.StartsWith("/*"))             // Mehrzeile Kommentare
+          if (sLine.StartsWith("/*"))             // Mehrzeile Kommentare, auch auf einer Zeile geschlossen
           {
-            while (!sr.EndOfStream)
+            while (!sLine.EndsWith("*/") && !sr.EndOfStream)
             {
               sLine = sr.ReadLine().Trim();
               if (sLine.EndsWith("*/")) break;
@@ -190,8 +190,8 @@ namespace DrivePurge
           // Sektion prüfen
           if (sLine.StartsWith("[") && sLine.EndsWith("]"))
           {
-            // Pattern Record am Sektionswechsel in Pattern Liste zufügen
-            if (prDummy != null && sSection == "patterns") this.PatternList.Add(prDummy);
+            // Pattern Record am Sektionswechsel in Pattern Liste zufügen, wenn er nicht schon darin steht
+            if (prDummy != null && sSection == "patterns" && !this.PatternList.Contains(prDummy)) this.PatternList.Add(prDummy);
             // Neue Sektion ermitteln
             sSection = sLine.Substring(1, sLine.Length - 2).Trim().ToLowerInvariant();
             continue;
@@ -502,6 +502,7 @@ namespace DrivePurge
             CResultFileRecord frRecord = new CResultFileRecord();
             frRecord.FullPath = sFile;
             System.IO.FileInfo fi = new System.IO.FileInfo(sFile);
+            if (!fi.Exists) continue;   // Datei seit dem Auflisten verschwunden
 
             // Filter Optionen prüfen
             if (FFMPOptions.Options.IgnoreFileHidden && ((fi.Attributes & System.IO.FileAttributes.Hidden) == (System.IO.FileAttributes.Hidden))) continue;

@@ -250,10 +250,10 @@ namespace DrivePurge
                 ! sLine.StartsWith("#") && ! sLine.StartsWith("'")  )
           {
 
-            //multi comment lines
+            //multi comment lines; a comment that ends on its first line skips only that line
             if (sLine.StartsWith("/*"))
             {
-              while (! SReader.EndOfStream)
+              while (! sLine.EndsWith("*/") && ! SReader.EndOfStream)
               {
                 sLine = SReader.ReadLine().Trim();
 
@@ -718,6 +718,7 @@ namespace DrivePurge
           }
           catch
           {
+            return false;
           }
           // The processed token is cut out, so the next IndexOf finds the following BEFORE_ token.
           sParameters = sParameters.Remove(iPos, iEnd - iPos);
@@ -1088,6 +1089,8 @@ namespace DrivePurge
               eventCleanupFileStatus(Result.RegistryList[i].Key + " " + Result.RegistryList[i].Value, iStepNumber, iCountRTotal);
             }
 
+            // In DebugMode nothing is deleted, so the entry stays in the list.
+            bResult = false;
             if (Result.RegistryList[i].IsKey)
             {
               if (! Settings.Config.DebugMode)
@@ -1375,6 +1378,8 @@ namespace DrivePurge
             ResultFileRec.FullPath = sFile;
 
             FileInfo fiInfo = new System.IO.FileInfo(sFile);
+            //...file vanished since it was listed?
+            if (! fiInfo.Exists) continue;
 
             ResultFileRec.FileName = fiInfo.Name;
             ResultFileRec.FilePath = fiInfo.DirectoryName;

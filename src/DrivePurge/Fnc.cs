@@ -40,8 +40,12 @@ namespace DrivePurge
             var current = Process.GetCurrentProcess();
             foreach (var process in Process.GetProcessesByName(current.ProcessName))
             {
+                // The main module of another user's process, or of one with another bitness,
+                // cannot be read; such a process is not this program's instance.
+                string sFileName;
+                try { sFileName = process.MainModule.FileName; } catch { continue; }
 
-                if (process.Id != current.Id && process.MainModule.FileName == current.MainModule.FileName)
+                if (process.Id != current.Id && sFileName == current.MainModule.FileName)
                 {
                     // MainWindowHandle can be zero, for example while the window is hidden, so the
                     // window search by process ID is used as a second try.
@@ -299,9 +303,9 @@ namespace DrivePurge
             // For "report.txt" the name has 10 characters and the extension 3, so the title ends
             // at 10 - 3 - 1 = 6, giving "report".
             int extPos = sFile.Length - sExt.Length - 1;
-            // With no extension the length would be negative after the -1, so the whole name is
-            // kept.
-            if (extPos < 0) { extPos = sFile.Length; }
+            // With no dot in the name (no extension, or the last dot in a folder name) the whole
+            // name is kept.
+            if (extPos < 0 || sFile.IndexOf('.') < 0) { extPos = sFile.Length; }
 
             return sFile.Substring(0, extPos);
         }
@@ -321,12 +325,12 @@ namespace DrivePurge
         public static string GetLongFileName(string sFileName)
         {
             // The buffer holds 255 characters; a longer result is not written into it, the call
-            // returns the needed size and the text returned is then whatever the buffer holds.
+            // returns the needed size instead.
             StringBuilder sb = new StringBuilder(255);
             int iLength = WinAPI.GetLongPathName(sFileName, sb, sb.Capacity);
-            // A result of 0 means the call failed, for example because the path does not exist,
-            // and the input is returned unchanged.
-            if (iLength > 0)
+            // A result of 0 means the call failed, for example because the path does not exist;
+            // then, as for a result too long for the buffer, the input is returned unchanged.
+            if (iLength > 0 && iLength < sb.Capacity)
             {
                 return sb.ToString();
             }
@@ -751,10 +755,10 @@ namespace DrivePurge
                 }
                 else if ((vMin != vMax) || (vCheck != vMax))
                 {
-                    if ((vCheck >= vMin) && (vCheck <= vMax))
-                    {
-                        return true;
-                    }
+                    // Where check equals a bound in this field, the fields after it decide
+                    // against that bound.
+                    return ((vCheck > vMin) || IsVersionMin(sMinVersion, sCheckVersion))
+                        && ((vCheck < vMax) || IsVersionMin(sCheckVersion, sMaxVersion));
                 }
 
             }
@@ -830,9 +834,9 @@ namespace DrivePurge
 
             //Wildcards des FileMasks in RegExp umwandeln
 
-            sFileMask = sFileMask.Replace(".", "\\.");
-            sFileMask = sFileMask.Replace("*", ".*");
-            sFileMask = sFileMask.Replace("?", ".?");
+            sFileMask = Regex.Escape(sFileMask);
+            sFileMask = sFileMask.Replace("\\*", ".*");
+            sFileMask = sFileMask.Replace("\\?", ".?");
             sFileMask = "^" + sFileMask + "$";
             
             //Dateiliste mit RegExp filtern

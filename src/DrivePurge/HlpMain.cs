@@ -137,7 +137,7 @@ namespace DrivePurge
 				else {
 					sPath = lvi.Tag.ToString().ToLowerInvariant() + "|";
 				}
-				foreach (string sRegItem in Settings.Cleanup.DriveClean.LocationState) {
+				foreach (string sRegItem in slItemState) {
 					// The trailing "|" stops "log" from matching "logs|1". When several entries
 					// match, the last one wins.
 					if (sRegItem.StartsWith(sPath)) {

@@ -506,6 +506,7 @@ namespace DrivePurge
 
             tbRegistrySelCheck.Enabled      = SelConnectionsAvailable;
             tbRegistrySelUncheck.Enabled    = SelConnectionsAvailable;
+            tbRegistryOpenRegEdit.Enabled   = lvRegistry.SelectedIndices.Count == 1;
         }
 
         private void lvRegistry_VirtualItemsSelectionRangeChanged(object sender, ListViewVirtualItemsSelectionRangeChangedEventArgs e)

@@ -75,7 +75,7 @@ namespace DrivePurge
 					DriveClean.RecalculateResultValues();
 					DriveShowAnalyzeResults();
 				}
-				FormCheckFiles.Close();
+				FormCheckFiles.Dispose();
 			}
 		}
 
@@ -118,7 +118,7 @@ namespace DrivePurge
 				TrackClean.RecalculateResultValues(ResultID);
 				TrackShowAnalyzeResults();
 			}
-			FormCheckRegFiles.Close();
+			FormCheckRegFiles.Dispose();
 		}
 
 		private void pmnuTrackRemove_Click(object sender, EventArgs e)
@@ -154,13 +154,14 @@ namespace DrivePurge
 			dlgSave.FilterIndex = 0;
 			if (dlgSave.ShowDialog() == DialogResult.OK)
 			{
-				// If saving fails, the exception is swallowed, and the user gets no message.
+				// If saving fails, the user gets the error's message.
 				try
 				{
 					rtfReport.SaveFile(dlgSave.FileName);
 				}
-				catch
+				catch (Exception ex)
 				{
+					MessageBox.Show(ex.Message, dlgSave.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 			}
 		}
@@ -277,11 +278,10 @@ namespace DrivePurge
 			iChkRegs = 0;
 			// The loop runs backwards so that RemoveAt(i) only shifts entries that have already
 			// been visited. Results left with no files and no registry entries are dropped. The
-			// rest are recalculated so that TotalSize reflects what is still there.
+			// rest are recalculated, and what is still checked in them was not removed; unchecked
+			// entries stay in the lists after a cancel.
 			for (int i = SysClean.ResultList.Count - 1; i >= 0; i--)
 			{
-				iChkFiles += SysClean.ResultList[i].FileList.Count;
-				iChkRegs += SysClean.ResultList[i].RegistryList.Count;
 				if ((SysClean.ResultList[i].FileList.Count == 0)
 				    && (SysClean.ResultList[i].RegistryList.Count == 0))
 				{
@@ -290,7 +290,9 @@ namespace DrivePurge
 				else
 				{
 					SysClean.RecalculateResultValues(i);
-					iChkSize += SysClean.ResultList[i].TotalSize;
+					iChkFiles += SysClean.ResultList[i].CheckedFiles;
+					iChkSize += SysClean.ResultList[i].CheckedSize;
+					iChkRegs += SysClean.ResultList[i].CheckedRegistry;
 				}
 			}
 			SysShowAnalyzeResults();
@@ -491,8 +493,9 @@ namespace DrivePurge
 			                           new CleanerDrive.CleanupPatternFileStatusHandler(this.DriveCleanupPatternFileStatusEvent));
 			//remove empty results
 			DriveClean.RecalculateResultValues();
-			long iRealFiles = DriveClean.Result.FileList.Count;
-			long iRealSize  = DriveClean.Result.TotalSize;
+			// Files still checked were not removed; unchecked ones stay in the list after a cancel.
+			long iRealFiles = DriveClean.Result.CheckedFiles;
+			long iRealSize  = DriveClean.Result.CheckedSize;
 			DriveShowAnalyzeResults();
 
 			//Result
@@ -671,8 +674,8 @@ namespace DrivePurge
 		/// </summary>
 		private void lvDrivePatterns_MouseUp(object sender, MouseEventArgs e)
 		{
-			if (ModifierKeys == Keys.Control || ModifierKeys == Keys.Shift)
-				priv_ListViewMultiSelectCheckBoxAutoChange = false;
+			// Reset on every release, also when Ctrl or Shift was let go before the mouse button.
+			priv_ListViewMultiSelectCheckBoxAutoChange = false;
 		}
 
 		private void pnlDriveBottom_Resize(object sender, EventArgs e)

@@ -68,8 +68,6 @@ namespace DrivePurge {
       // Walks backwards because empty records are removed with RemoveAt; going forward would skip
       // the record that slides into the freed index.
       for (i = this.TrackClean.ResultList.Count - 1; i >= 0; i--) {
-        lSysCleanResultFiles += this.TrackClean.ResultList[i].FileList.Count;
-        lSyscleanResultRegs += this.TrackClean.ResultList[i].RegistryList.Count;
         // A record with no files and no registry entries left was fully cleaned and is dropped, so
         // the refreshed list only shows what could not be deleted.
         if (this.TrackClean.ResultList[i].FileList.Count == 0 && this.TrackClean.ResultList[i].RegistryList.Count == 0) {
@@ -79,9 +77,11 @@ namespace DrivePurge {
           // Gesamte Bytes für Ergebniss korrigieren
           this.TrackClean.RecalculateResultValues((int)i);
           
-          // Read after RecalculateResultValues, so TotalSize covers only the files still in the
-          // list, which are the ones that failed to delete.
-          lSysCleanResultSize += this.TrackClean.ResultList[i].TotalSize;
+          // Read after RecalculateResultValues: what is still checked was not removed, while
+          // unchecked entries stay in the list only after a cancel.
+          lSysCleanResultFiles += this.TrackClean.ResultList[i].CheckedFiles;
+          lSysCleanResultSize += this.TrackClean.ResultList[i].CheckedSize;
+          lSyscleanResultRegs += this.TrackClean.ResultList[i].CheckedRegistry;
         }
       }
       

@@ -251,6 +251,7 @@ namespace DrivePurge {
                 this.tvSys.ItemHeight = 18;
                 this.tvTrack.ItemHeight = 18;
             }
+            Grafics.Dispose();
 
             // Restore window size and position.
             priv_NoPosSizeUpdate = true;
@@ -545,9 +546,9 @@ namespace DrivePurge {
         private void mnuHelpAbout_Click(System.Object sender, System.EventArgs e) {
             formAbout AboutWindow = new formAbout();
             AboutWindow.ShowDialog();
-            // ShowDialog does not dispose the form when it closes, so it is closed here after it
+            // ShowDialog does not dispose the form when it closes, so it is disposed here after it
             // returns.
-            AboutWindow.Close();
+            AboutWindow.Dispose();
         }
 
         #endregion
@@ -603,7 +604,7 @@ namespace DrivePurge {
                 SysClean.RecalculateResultValues(IndexResultList);
                 this.SysShowAnalyzeResults();
             }
-            FileWindow.Close();
+            FileWindow.Dispose();
         }
 
         private void pmnuSysRemove_Click(System.Object sender, System.EventArgs e) {

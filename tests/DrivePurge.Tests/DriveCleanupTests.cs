@@ -59,6 +59,13 @@ namespace DrivePurge.Tests
       Get<ComboBox>("cmbDriveCategories").SelectedIndex = 0;
       Assert.False(Pattern("*.temp").Checked);
       Assert.Equal(13, Patterns.Items.Count);
+
+      // A Ctrl-click (its MouseDown sets the flag) whose Ctrl is let go before the mouse button
+      // leaves the check boxes working.
+      typeof(formMain).GetField("priv_ListViewMultiSelectCheckBoxAutoChange", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(Main, true);
+      Call(Main, "lvDrivePatterns_MouseUp", Patterns, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+      Pattern("*.temp").Checked = true;
+      Assert.True(Pattern("*.temp").Checked);
     }
 
     [Fact]
@@ -116,6 +123,31 @@ namespace DrivePurge.Tests
       Assert.True(File.Exists(Path.Combine(trash, "removed.tmp")));
       Assert.True(File.Exists(kept));
       Assert.True(File.Exists(backup));
+    }
+
+    [Fact]
+    public void CancelledCleanupCountsTheUncheckedFileNeitherRemovedNorFailed()
+    {
+      for (int i = 0; i < 200; i++) MakeFile(Path.Combine(Folder, i + ".tmp"), 0);
+      Start();
+      AddFolder();
+      Click("btnDriveAnalyze_Click");
+      // The cleanup walks the list backwards, so its first file is left when cancelled.
+      string first = Get<CleanerDrive>("DriveClean").Result.FileList[0].FileName;
+      Answer(dialog => {
+        Get<ListViewItem[]>(dialog, "priv_FileLVItems").Single(i => i.Text.EndsWith("/" + first)).Checked = false;
+        Control<Button>(dialog, "btnOk").PerformClick();
+      });
+      Click("pmnuPatternsCheck_Click");
+
+      var cancelled = CancelOnceProgressShows();
+      Answer(Ok);
+      Click("btnDriveCleanup_Click");
+
+      Assert.True(cancelled());
+      int removed = 200 - Directory.GetFiles(Folder).Length;
+      Assert.Contains(removed + " files with 0 bytes have been removed.", ReportText);
+      Assert.Contains((199 - removed) + " files with 0 bytes could not be removed.", ReportText);
     }
 
     [Fact]

@@ -65,6 +65,27 @@ namespace DrivePurge.Tests
     }
 
     [Fact]
+    public void OneLineBlockCommentsAndVersionRangesLeaveTheRightEntries()
+    {
+      // The range starts one minor version above the running system, within the same major one.
+      System.Version os = System.Environment.OSVersion.Version;
+      string folder = Path.Combine(Path.GetTempPath(), "dp-comments") + "/";
+      Directory.CreateDirectory(folder);
+      File.WriteAllText(folder + "Default.dpp", "/* one line */\n[Categories]\nw=Windows\n\n[Kept]\nTitle=Kept\nCategory=w\n\n"
+        + "[Newer]\nTitle=Newer\nCategory=w\nDetectOSVersion=" + os.Major + "." + (os.Minor + 1) + "|" + (os.Major + 1) + ".0\n");
+      File.WriteAllText(folder + "Default.dpl", "/* one line */\n[Categories]\nt=Temp\n[Patterns]\n*.tmp|1|t\n");
+
+      string error;
+      var sys = new CleanerSysTrack();
+      Assert.True(sys.LoadPackages(folder, out error), error);
+      Assert.Equal(new[] { "kept" }, System.Linq.Enumerable.Select(sys.TaskList, t => t.Name));
+      var drive = new CleanerDrive();
+      Assert.True(drive.LoadPackages(folder, out error), error);
+      Assert.Single(drive.PatternList);
+      Directory.Delete(folder, true);
+    }
+
+    [Fact]
     public void EnglishReplacesTheGermanDefaultsAndKeepsThoseItLacks()
     {
       Assert.True(Lng.LoadLanguage("English"));
@@ -97,6 +118,7 @@ namespace DrivePurge.Tests
       Assert.Equal("/opt/dp\\Packages", Fnc.GetFileDir("/opt/dp\\Packages/Default.dpp"));
       Assert.Equal("C:\\Packages\\", Fnc.GetFilePath("C:\\Packages\\Default.dpp"));
       Assert.Equal("Default.dpp", Fnc.GetFileName("Default.dpp"));
+      Assert.Equal("Default", Fnc.GetFileTitle("/opt/dp/Default"));
     }
   }
 }

@@ -96,6 +96,21 @@ namespace DrivePurge.Tests
 
     protected static void Ok(Form dialog) { }
 
+    /// <summary>Clicks Cancel of the progress panel once the panel shows; true once it was clicked.</summary>
+    protected System.Func<bool> CancelOnceProgressShows()
+    {
+      bool cancelled = false;
+      var timer = new Timer { Interval = 1 };
+      timer.Tick += (s, e) => {
+        if (!Get<Panel>("pnlProgress").Visible) return;
+        cancelled = true;
+        timer.Stop();
+        Get<Button>("btnProgressCancel").PerformClick();
+      };
+      timer.Start();
+      return () => cancelled;
+    }
+
     protected static T Control<T>(Form form, string name) where T : Control
     {
       return (T)form.Controls.Find(name, true)[0];

@@ -86,19 +86,11 @@ namespace DrivePurge.Tests
     {
       for (int i = 0; i < 50; i++) MakeFile(Path.Combine(Temp, "many/" + i + "/a.tmp"));
       Start();
-      bool progressShown = false;
-      var timer = new Timer { Interval = 1 };
-      timer.Tick += (s, e) => {
-        if (!Get<Panel>("pnlProgress").Visible) return;
-        progressShown = true;
-        timer.Stop();
-        Get<Button>("btnProgressCancel").PerformClick();
-      };
-      timer.Start();
+      var progressShown = CancelOnceProgressShows();
 
       Click("btnSysAnalyze_Click");
 
-      Assert.True(progressShown);
+      Assert.True(progressShown());
       Assert.Contains("Cancelled by the user.", ReportText);
       Assert.False(Get<Panel>("pnlProgress").Visible);
       Assert.True(Get<TabControl>("tcMain").Visible);
@@ -189,6 +181,41 @@ namespace DrivePurge.Tests
       Assert.Contains("All selected files and registry entries have been removed.", ReportText);
     }
 
+    /// <summary>
+    /// Analyzes 200 empty files of the task in the folder, unchecks the first (the cleanup walks the
+    /// list backwards, so it is left when cancelled), cancels the cleanup once the progress shows
+    /// and checks the counts reported against the files removed.
+    /// </summary>
+    private void CancelCleanupWithTheFirstFileUnchecked(string tab, string title, string folder, string extension)
+    {
+      for (int i = 0; i < 200; i++) MakeFile(Path.Combine(folder, i + extension), 0);
+      Start();
+      Click("btn" + tab + "Analyze_Click");
+      CleanerSysTrack cleaner = Get<CleanerSysTrack>(tab == "Sys" ? "SysClean" : "TrackClean");
+      string first = cleaner.ResultList.Single(r => r.TaskTitle == title).FileList[0].FileName;
+      SelectResult("lv" + tab, title);
+      Answer(dialog => {
+        Get<ListViewItem[]>(dialog, "priv_FileLVItems").Single(i => i.Text.EndsWith("/" + first)).Checked = false;
+        Control<Button>(dialog, "btnOk").PerformClick();
+      });
+      Click("pmnu" + tab + "Check_Click");
+
+      var cancelled = CancelOnceProgressShows();
+      Answer(Ok);
+      Click("btn" + tab + "Cleanup_Click");
+
+      Assert.True(cancelled());
+      int removed = 200 - Directory.GetFiles(folder).Length;
+      Assert.Contains(removed + " files with 0 bytes and 0 registry entries have been removed.", ReportText);
+      Assert.Contains((199 - removed) + " files with 0 bytes and 0 registry entries could not be removed.", ReportText);
+    }
+
+    [Fact]
+    public void CancelledCleanupCountsTheUncheckedFileNeitherRemovedNorFailed()
+    {
+      CancelCleanupWithTheFirstFileUnchecked("Sys", "Temporäre Dateien des Benutzers", Temp, ".tmp");
+    }
+
     [Fact]
     public void CleanupWithoutRecycleBinDeletesAndKeepsFoldersWhenAsked()
     {
@@ -238,6 +265,14 @@ namespace DrivePurge.Tests
       Assert.Null(Registry.CurrentUser.OpenSubKey(RunMruKey));
       Assert.Empty(TrackClean.ResultList);
       File.Delete(recent);
+    }
+
+    [Fact]
+    public void CancelledUserTrailsCleanupCountsTheUncheckedFileNeitherRemovedNorFailed()
+    {
+      string recent = Path.Combine(Home, ".config/Microsoft/Windows/Recent");
+      CancelCleanupWithTheFirstFileUnchecked("Track", "Zuletzt verwendete Dokumente", recent, ".lnk");
+      Directory.Delete(recent, true);
     }
   }
 }
