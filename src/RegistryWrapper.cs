@@ -295,7 +295,7 @@ class RegistryWrapper
 		string[] sKeys;
 		RegistryKey rkSubKey;
 		string sValue;
-		object sContent;
+		object oContent;
 		
 		sKeys = sKey.Split(new char[] { '\\' }, 2);
 		if (sKeys.Length != 2) {
@@ -312,9 +312,9 @@ class RegistryWrapper
 			if (rkSubKey != null) {
 				// Expandable strings come back with environment variables expanded. Other types
 				// are turned into text with ToString.
-				sContent = rkSubKey.GetValue(sValueName, null, RegistryValueOptions.None);
-				if (sContent != null) {
-					sValue = sContent.ToString();
+				oContent = rkSubKey.GetValue(sValueName, null, RegistryValueOptions.None);
+				if (oContent != null) {
+					sValue = oContent.ToString();
 				}
 				rkSubKey.Close();
 			}

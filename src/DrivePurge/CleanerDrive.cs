@@ -159,19 +159,18 @@ namespace DrivePurge
       try { sr = new StreamReader(sFileName, System.Text.Encoding.UTF8, true); }
       catch { sErrorMessage = "Package file \"" + sFileName + "\" can't be opened."; return false; }
 
-      System.String sDplFilename = Fnc.GetFileTitle(sFileName);
-      CPatternRecord prDummy = null;
+      CPatternRecord prPattern = null;
 
       System.String sLine, sKey, sValue, sSection = "";
       System.String[] saFields;
-      System.Int64 iFilepart = 0;
+      System.Int64 lLineNo = 0;
       CCategoryRecord cRecord;
       try
       {
         while (!sr.EndOfStream)
         {
           // Zeile lesen und prüfen
-          sLine = sr.ReadLine().Trim(); iFilepart++;
+          sLine = sr.ReadLine().Trim(); lLineNo++;
           if (sLine == "") continue;
           if (sLine.StartsWith("//")) continue;   // Einzeilige Kommentare
           if (sLine.StartsWith("#")) continue;    // Definition/Macro
@@ -191,7 +190,7 @@ namespace DrivePurge
           if (sLine.StartsWith("[") && sLine.EndsWith("]"))
           {
             // Pattern Record am Sektionswechsel in Pattern Liste zufügen, wenn er nicht schon darin steht
-            if (prDummy != null && sSection == "patterns" && !this.PatternList.Contains(prDummy)) this.PatternList.Add(prDummy);
+            if (prPattern != null && sSection == "patterns" && !this.PatternList.Contains(prPattern)) this.PatternList.Add(prPattern);
             // Neue Sektion ermitteln
             sSection = sLine.Substring(1, sLine.Length - 2).Trim().ToLowerInvariant();
             continue;
@@ -203,7 +202,7 @@ namespace DrivePurge
             sKey = saFields.Length >= 1 ? saFields[0].Trim() : "";
             sValue = saFields.Length >= 2 ? saFields[1].Trim() : "";
 
-            sKey.ToLowerInvariant();                                        // Key  = Unique Name  = Category Name            Key muss immer Kleingeschreiben sein
+            // Key  = Unique Name  = Category Name            Key muss immer Kleingeschreiben sein
             // A category name repeated in this or an earlier package is ignored; the first
             // definition wins.
             if (this.CategoryExists(sKey.ToLowerInvariant())) continue;     // Eintrag überspringen, wenn gleicher Name nochmals auftaucht
@@ -229,31 +228,31 @@ namespace DrivePurge
             saFields = sLine.Split(new Char[] { '|' }, 5);
             if (saFields.Length < 3)
             {
-              sErrorMessage = "Error in file \"" + sFileName + "\", line " + iFilepart.ToString() + " (Pattern entry have wrong part count):\r\n" + sLine;
+              sErrorMessage = "Error in file \"" + sFileName + "\", line " + lLineNo.ToString() + " (Pattern entry have wrong part count):\r\n" + sLine;
               return false;
             }
 
-            prDummy = new CPatternRecord();
-            prDummy.Pattern = saFields[0].ToLowerInvariant();
+            prPattern = new CPatternRecord();
+            prPattern.Pattern = saFields[0].ToLowerInvariant();
             // Only the exact text "1" makes a pattern checked by default.
-            prDummy.CheckDefault = saFields[1] == "1" ? true : false;
-            prDummy.Checked = prDummy.CheckDefault;
-            prDummy.CategoryName = saFields[2].ToLowerInvariant();
+            prPattern.CheckDefault = saFields[1] == "1";
+            prPattern.Checked = prPattern.CheckDefault;
+            prPattern.CategoryName = saFields[2].ToLowerInvariant();
             // Title and icon are looked up now, so the category must be defined earlier, in this
             // or a previous package; otherwise both stay empty.
-            prDummy.CategoryTitle = this.GetCategoryTitleByName(prDummy.CategoryName);
-            prDummy.Icon = this.GetCategoryIconByName(prDummy.CategoryName); // Aus geladenen Detail Categories Get icon
+            prPattern.CategoryTitle = this.GetCategoryTitleByName(prPattern.CategoryName);
+            prPattern.Icon = this.GetCategoryIconByName(prPattern.CategoryName); // Aus geladenen Detail Categories Get icon
 
             // Duplicates are rejected per category; the same pattern may appear under different
             // categories.
-            if (this.PatternExists(prDummy.CategoryName, prDummy.Pattern))
+            if (this.PatternExists(prPattern.CategoryName, prPattern.Pattern))
             {
-              sErrorMessage = "Error in file \"" + sFileName + "\", line " + iFilepart.ToString() + " (Pattern already exists in category):\r\n" + sLine;
+              sErrorMessage = "Error in file \"" + sFileName + "\", line " + lLineNo.ToString() + " (Pattern already exists in category):\r\n" + sLine;
               return false;
             }
 
-            if (saFields.Length >= 4) prDummy.Title = saFields[3];
-            this.PatternList.Add(prDummy);
+            if (saFields.Length >= 4) prPattern.Title = saFields[3];
+            this.PatternList.Add(prPattern);
           }
         }
       }

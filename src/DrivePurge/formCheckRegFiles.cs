@@ -267,13 +267,13 @@ namespace DrivePurge
         /// </summary>
         private void lvFiles_SelectedIndexChanged(object sender, EventArgs e)
         {
-            bool SelConnectionsAvailable = lvFiles.SelectedIndices.Count > 0;
-            bool SingleSelConnectionsAvailable = lvFiles.SelectedIndices.Count == 1;
+            bool ItemsSelected = lvFiles.SelectedIndices.Count > 0;
+            bool SingleItemSelected = lvFiles.SelectedIndices.Count == 1;
 
-            tbFilesSelCheck.Enabled          = SelConnectionsAvailable;
-            tbFilesSelUncheck.Enabled        = SelConnectionsAvailable;
-            tbFilesOpenProperties.Enabled    = SingleSelConnectionsAvailable;
-            tbFilesOpenFolder.Enabled        = SingleSelConnectionsAvailable;
+            tbFilesSelCheck.Enabled          = ItemsSelected;
+            tbFilesSelUncheck.Enabled        = ItemsSelected;
+            tbFilesOpenProperties.Enabled    = SingleItemSelected;
+            tbFilesOpenFolder.Enabled        = SingleItemSelected;
         }
 
         /// <summary>
@@ -292,14 +292,14 @@ namespace DrivePurge
         /// </summary>
         private void pmnuFiles_Opening(object sender, CancelEventArgs e)
         {
-            bool SelConnectionsAvailable = lvFiles.SelectedIndices.Count > 0;
-            bool SingleSelConnectionsAvailable = lvFiles.SelectedIndices.Count == 1;
+            bool ItemsSelected = lvFiles.SelectedIndices.Count > 0;
+            bool SingleItemSelected = lvFiles.SelectedIndices.Count == 1;
 
-            pmnuFilesSelCheck.Enabled        = SelConnectionsAvailable;
-            pmnuFilesSelUncheck.Enabled      = SelConnectionsAvailable;
-            pmnuFilesOpenProperties.Enabled  = SingleSelConnectionsAvailable;
-            pmnuFilesOpenFolder.Enabled      = SingleSelConnectionsAvailable;
-            pmnuFilesSelection.Enabled       = SelConnectionsAvailable;
+            pmnuFilesSelCheck.Enabled        = ItemsSelected;
+            pmnuFilesSelUncheck.Enabled      = ItemsSelected;
+            pmnuFilesOpenProperties.Enabled  = SingleItemSelected;
+            pmnuFilesOpenFolder.Enabled      = SingleItemSelected;
+            pmnuFilesSelection.Enabled       = ItemsSelected;
         }
 
         private void pmnuFilesSelCheck_Click(object sender, EventArgs e)
@@ -502,10 +502,10 @@ namespace DrivePurge
 
         private void lvRegistry_SelectedIndexChanged(object sender, EventArgs e)
         {
-            bool SelConnectionsAvailable = lvRegistry.SelectedIndices.Count > 0;
+            bool ItemsSelected = lvRegistry.SelectedIndices.Count > 0;
 
-            tbRegistrySelCheck.Enabled      = SelConnectionsAvailable;
-            tbRegistrySelUncheck.Enabled    = SelConnectionsAvailable;
+            tbRegistrySelCheck.Enabled      = ItemsSelected;
+            tbRegistrySelUncheck.Enabled    = ItemsSelected;
             tbRegistryOpenRegEdit.Enabled   = lvRegistry.SelectedIndices.Count == 1;
         }
 
@@ -516,13 +516,13 @@ namespace DrivePurge
 
         private void pmnuRegistry_Opening(object sender, CancelEventArgs e)
         {
-            bool SelConnectionsAvailable = lvRegistry.SelectedIndices.Count > 0;
-            bool SingleSelConnectionsAvailable = lvRegistry.SelectedIndices.Count == 1;
+            bool ItemsSelected = lvRegistry.SelectedIndices.Count > 0;
+            bool SingleItemSelected = lvRegistry.SelectedIndices.Count == 1;
 
-            pmnuRegistrySelCheck.Enabled        = SelConnectionsAvailable;
-            pmnuRegistrySelUncheck.Enabled      = SelConnectionsAvailable;
-            pmnuRegistryOpenRegEdit.Enabled     = SingleSelConnectionsAvailable;
-            pmnuRegistrySelection.Enabled       = SelConnectionsAvailable;
+            pmnuRegistrySelCheck.Enabled        = ItemsSelected;
+            pmnuRegistrySelUncheck.Enabled      = ItemsSelected;
+            pmnuRegistryOpenRegEdit.Enabled     = SingleItemSelected;
+            pmnuRegistrySelection.Enabled       = ItemsSelected;
         }
 
         private void pmnuRegistrySelCheck_Click(object sender, EventArgs e)
@@ -605,18 +605,18 @@ namespace DrivePurge
             if (lvRegistry.SelectedIndices.Count < 1)
                 return;
 
-            System.Text.StringBuilder FileSels = new System.Text.StringBuilder();
+            System.Text.StringBuilder RegSels = new System.Text.StringBuilder();
             foreach (int SelIndex in lvRegistry.SelectedIndices)
             {
                 // Each line reads "key|value", or just the key when the entry has no value name.
                 if (priv_RegistryLVItems[SelIndex].SubItems[1].Text != "")
-                    FileSels.AppendLine(priv_RegistryLVItems[SelIndex].Text + "|" + priv_RegistryLVItems[SelIndex].SubItems[1].Text);
+                    RegSels.AppendLine(priv_RegistryLVItems[SelIndex].Text + "|" + priv_RegistryLVItems[SelIndex].SubItems[1].Text);
                 else
-                    FileSels.AppendLine(priv_RegistryLVItems[SelIndex].Text);
+                    RegSels.AppendLine(priv_RegistryLVItems[SelIndex].Text);
             }
 
             Clipboard.Clear();
-            Clipboard.SetText(FileSels.ToString(), TextDataFormat.UnicodeText);
+            Clipboard.SetText(RegSels.ToString(), TextDataFormat.UnicodeText);
         }
 
         private void pmnuRegistrySelectionSaveToFile_Click(object sender, EventArgs e)
@@ -624,13 +624,13 @@ namespace DrivePurge
             if (lvRegistry.SelectedIndices.Count < 1)
                 return;
 
-            System.Text.StringBuilder FileSels = new System.Text.StringBuilder();
+            System.Text.StringBuilder RegSels = new System.Text.StringBuilder();
             foreach (int SelIndex in lvRegistry.SelectedIndices)
             {
                 if (priv_RegistryLVItems[SelIndex].SubItems[1].Text != "")
-                    FileSels.AppendLine(priv_RegistryLVItems[SelIndex].Text + "|" + priv_RegistryLVItems[SelIndex].SubItems[1].Text);
+                    RegSels.AppendLine(priv_RegistryLVItems[SelIndex].Text + "|" + priv_RegistryLVItems[SelIndex].SubItems[1].Text);
                 else
-                    FileSels.AppendLine(priv_RegistryLVItems[SelIndex].Text);
+                    RegSels.AppendLine(priv_RegistryLVItems[SelIndex].Text);
             }
 
             // Let user select file
@@ -640,7 +640,7 @@ namespace DrivePurge
 
             if (dlgSave.ShowDialog() == DialogResult.OK)
             {
-                Fnc.SaveTextFile(dlgSave.FileName, FileSels.ToString(), System.Text.Encoding.UTF8);
+                Fnc.SaveTextFile(dlgSave.FileName, RegSels.ToString(), System.Text.Encoding.UTF8);
             }
         }
 

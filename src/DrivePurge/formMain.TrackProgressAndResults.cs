@@ -41,18 +41,18 @@ namespace DrivePurge {
       }
       
       // Dateien und Registrierungseinträge zählen
-      long lSysCleanInitFiles = 0;
-      long lSysCleanInitSize = 0;
-      long lSyscleanInitRegs = 0;
+      long lTrackCleanInitFiles = 0;
+      long lTrackCleanInitSize = 0;
+      long lTrackCleanInitRegs = 0;
       int i;
       for (i = 0; i < this.TrackClean.ResultList.Count; i++) {
-        lSysCleanInitFiles += this.TrackClean.ResultList[i].CheckedFiles;
-        lSysCleanInitSize += this.TrackClean.ResultList[i].CheckedSize;
-        lSyscleanInitRegs += this.TrackClean.ResultList[i].CheckedRegistry;
+        lTrackCleanInitFiles += this.TrackClean.ResultList[i].CheckedFiles;
+        lTrackCleanInitSize += this.TrackClean.ResultList[i].CheckedSize;
+        lTrackCleanInitRegs += this.TrackClean.ResultList[i].CheckedRegistry;
       }
       
       // Daten für Löschvorgang holen
-      this.AddReportLine(EReportType.General, Lng.Str("Main.Report.Track.Cleanup.StartInfo", "{0} Dateien mit {1} und {2} Registrierungseinträge werden entfernt.", lSysCleanInitFiles.ToString("#,##0"), Fnc.GetVariableFileSizeString(lSysCleanInitSize), lSyscleanInitRegs.ToString("#,##0")));
+      this.AddReportLine(EReportType.General, Lng.Str("Main.Report.Track.Cleanup.StartInfo", "{0} Dateien mit {1} und {2} Registrierungseinträge werden entfernt.", lTrackCleanInitFiles.ToString("#,##0"), Fnc.GetVariableFileSizeString(lTrackCleanInitSize), lTrackCleanInitRegs.ToString("#,##0")));
       
       // Bereinigung vorbereiten
       this.TrackClean.CleanerSettings.DeleteToRecycleBin = Settings.Cleanup.TrackClean.DeleteToRecycleBin;
@@ -62,9 +62,9 @@ namespace DrivePurge {
       this.TrackClean.CleanupTasks(new CleanerSysTrack.CleanupTaskStatusHandler(this.SysTrackCleanupTaskStatusEvent), new CleanerSysTrack.CleanupTaskFileStatusHandler(this.SysTrackCleanupTaskFileStatusEvent));
       
       // Nachbehandlung
-      long lSysCleanResultFiles = 0;
-      long lSysCleanResultSize = 0;
-      long lSyscleanResultRegs = 0;
+      long lTrackCleanResultFiles = 0;
+      long lTrackCleanResultSize = 0;
+      long lTrackCleanResultRegs = 0;
       // Walks backwards because empty records are removed with RemoveAt; going forward would skip
       // the record that slides into the freed index.
       for (i = this.TrackClean.ResultList.Count - 1; i >= 0; i--) {
@@ -72,16 +72,16 @@ namespace DrivePurge {
         // the refreshed list only shows what could not be deleted.
         if (this.TrackClean.ResultList[i].FileList.Count == 0 && this.TrackClean.ResultList[i].RegistryList.Count == 0) {
           // Eintrag ohne Ergebnis entfernen
-          this.TrackClean.ResultList.RemoveAt((int)i);
+          this.TrackClean.ResultList.RemoveAt(i);
         } else {
           // Gesamte Bytes für Ergebniss korrigieren
-          this.TrackClean.RecalculateResultValues((int)i);
+          this.TrackClean.RecalculateResultValues(i);
           
           // Read after RecalculateResultValues: what is still checked was not removed, while
           // unchecked entries stay in the list only after a cancel.
-          lSysCleanResultFiles += this.TrackClean.ResultList[i].CheckedFiles;
-          lSysCleanResultSize += this.TrackClean.ResultList[i].CheckedSize;
-          lSyscleanResultRegs += this.TrackClean.ResultList[i].CheckedRegistry;
+          lTrackCleanResultFiles += this.TrackClean.ResultList[i].CheckedFiles;
+          lTrackCleanResultSize += this.TrackClean.ResultList[i].CheckedSize;
+          lTrackCleanResultRegs += this.TrackClean.ResultList[i].CheckedRegistry;
         }
       }
       
@@ -89,11 +89,11 @@ namespace DrivePurge {
       this.TrackShowAnalyzeResults();
       
       // Ergebnis
-      this.AddReportLine(EReportType.General, Lng.Str("Main.Report.Track.Cleanup.ResultInfo", "{0} Dateien mit {1} und {2} Registrierungseinträge wurden entfernt.", (lSysCleanInitFiles - lSysCleanResultFiles).ToString("#,##0"), Fnc.GetVariableFileSizeString(lSysCleanInitSize - lSysCleanResultSize), (lSyscleanInitRegs - lSyscleanResultRegs).ToString("#,##0")));
-      if (lSysCleanResultFiles == 0 && lSyscleanResultRegs == 0) {
+      this.AddReportLine(EReportType.General, Lng.Str("Main.Report.Track.Cleanup.ResultInfo", "{0} Dateien mit {1} und {2} Registrierungseinträge wurden entfernt.", (lTrackCleanInitFiles - lTrackCleanResultFiles).ToString("#,##0"), Fnc.GetVariableFileSizeString(lTrackCleanInitSize - lTrackCleanResultSize), (lTrackCleanInitRegs - lTrackCleanResultRegs).ToString("#,##0")));
+      if (lTrackCleanResultFiles == 0 && lTrackCleanResultRegs == 0) {
         this.AddReportLine(EReportType.Information, Lng.Str("Main.Report.Track.Cleanup.ResultAll", "Alle ausgewählten Dateien und Registrierungseinträge wurden entfernt."));
       } else {
-        this.AddReportLine(EReportType.Error, Lng.Str("Main.Report.Track.Cleanup.ErrorInfo", "{0} Dateien mit {1} und {2} Registrierungseinträge konnten nicht entfernt werden.", lSysCleanResultFiles.ToString("#,##0"), Fnc.GetVariableFileSizeString(lSysCleanResultSize), lSyscleanResultRegs.ToString("#,##0")));
+        this.AddReportLine(EReportType.Error, Lng.Str("Main.Report.Track.Cleanup.ErrorInfo", "{0} Dateien mit {1} und {2} Registrierungseinträge konnten nicht entfernt werden.", lTrackCleanResultFiles.ToString("#,##0"), Fnc.GetVariableFileSizeString(lTrackCleanResultSize), lTrackCleanResultRegs.ToString("#,##0")));
       }
       
       // Abbruch?
@@ -106,14 +106,14 @@ namespace DrivePurge {
       // Fertig
       if (! this.TrackClean.pub_CleanupCancel) {
         this.StopWorkProgress();
-        if (lSysCleanResultFiles == 0 && lSyscleanResultRegs == 0) {
+        if (lTrackCleanResultFiles == 0 && lTrackCleanResultRegs == 0) {
           MessageBox.Show(
             Lng.Str("Main.MsgCleanupResult.Track.Text.All", "Alle ausgewählten Dateien und Registrierungseinträge wurden entfernt."),
             Lng.Str("Main.MsgCleanupResult.Track.Title", "Benutzerspuren löschen"), MessageBoxButtons.OK, MessageBoxIcon.Information
           );
         } else {
           MessageBox.Show(
-            Lng.Str("Main.MsgCleanupResult.Track.Text.Error", "Es konnten nicht alle ausgewählten Dateien und/oder Registrierungseinträge entfernt werden.\\w{0} Dateien mit {1} und {2} Registrierungseinträge konnten nicht entfernt werden.", lSysCleanResultFiles.ToString("#,##0"), Fnc.GetVariableFileSizeString(lSysCleanResultSize), lSyscleanResultRegs.ToString("#,##0")), 
+            Lng.Str("Main.MsgCleanupResult.Track.Text.Error", "Es konnten nicht alle ausgewählten Dateien und/oder Registrierungseinträge entfernt werden.\\w{0} Dateien mit {1} und {2} Registrierungseinträge konnten nicht entfernt werden.", lTrackCleanResultFiles.ToString("#,##0"), Fnc.GetVariableFileSizeString(lTrackCleanResultSize), lTrackCleanResultRegs.ToString("#,##0")), 
             Lng.Str("Main.MsgCleanupResult.Track.Title", "Benutzerspuren löschen"), MessageBoxButtons.OK, MessageBoxIcon.Warning
           );
         }
@@ -345,17 +345,16 @@ namespace DrivePurge {
     
     private void SysShowAnalyzeResults() {
       System.Windows.Forms.ListViewItem lviX = null;
-      int iX = -1;
+      int iLastItemIndex = -1;
       // The selected index is kept so the selection can be restored after the list is rebuilt.
       if (this.lvSys.SelectedIndices.Count == 1) {
-        iX = this.lvSys.SelectedIndices[0];
+        iLastItemIndex = this.lvSys.SelectedIndices[0];
       }
       this.lvSys.Items.Clear();
       this.lvSys.Groups.Clear();
       int i;
-      CleanerSysTrack.CResultRecord ResultRec = null;
       for (i = 0; i <= this.SysClean.ResultList.Count - 1; i++) {
-        ResultRec = this.SysClean.ResultList[i];
+        CleanerSysTrack.CResultRecord ResultRec = this.SysClean.ResultList[i];
         lviX = new ListViewItem();
         lviX.ImageKey = ResultRec.Icon;
         // The Tag is the index into SysClean.ResultList, and other handlers look records up by it.
@@ -426,8 +425,7 @@ namespace DrivePurge {
       long iTotalCheckedSize = 0;
       long iTotalCheckedRegs = 0;
       long iTotalRegs = 0;
-      foreach (CleanerSysTrack.CResultRecord ResultRec_loopVariable in this.SysClean.ResultList) {
-        ResultRec = ResultRec_loopVariable;
+      foreach (CleanerSysTrack.CResultRecord ResultRec in this.SysClean.ResultList) {
         iTotalFiles += ResultRec.FileList.Count;
         iTotalSize += ResultRec.TotalSize;
         iTotalCheckedFiles += ResultRec.CheckedFiles;
@@ -441,13 +439,13 @@ namespace DrivePurge {
       
       // If the list got shorter, the selection moves to the last item. An empty list gives -1, and
       // the next check skips selection.
-      if (iX >= this.lvSys.Items.Count) {
-        iX = this.lvSys.Items.Count - 1;
+      if (iLastItemIndex >= this.lvSys.Items.Count) {
+        iLastItemIndex = this.lvSys.Items.Count - 1;
       }
-      if (iX > -1 && iX < this.lvSys.Items.Count) {
-        this.lvSys.Items[iX].EnsureVisible();
-        this.lvSys.Items[iX].Selected = true;
-        this.lvSys.Items[iX].Focused = true;
+      if (iLastItemIndex > -1 && iLastItemIndex < this.lvSys.Items.Count) {
+        this.lvSys.Items[iLastItemIndex].EnsureVisible();
+        this.lvSys.Items[iLastItemIndex].Selected = true;
+        this.lvSys.Items[iLastItemIndex].Focused = true;
       }
       
 	    // Cleanup is possible only when at least one file or registry entry is checked.
@@ -503,10 +501,10 @@ namespace DrivePurge {
       // Benutzerdefinierte Patterns hinzufügen
       string sPattern;
       CleanerDrive.CPatternRecord PatRec = new CleanerDrive.CPatternRecord();
-      foreach (string sPatternLoop_iterator in Settings.Cleanup.DriveClean.UserDefinedPatterns) {
+      foreach (string sUserPattern in Settings.Cleanup.DriveClean.UserDefinedPatterns) {
         // Patterns are trimmed and lower-cased, and blank entries are skipped, so whitespace-only
         // settings add nothing.
-        sPattern = sPatternLoop_iterator.Trim().ToLowerInvariant();
+        sPattern = sUserPattern.Trim().ToLowerInvariant();
         if (sPattern == "") continue;
         
         PatRec = new CleanerDrive.CPatternRecord();
@@ -565,10 +563,10 @@ namespace DrivePurge {
       }
       
       lviX = null;
-      foreach (string sFolderLoop_iterator in Settings.Cleanup.DriveClean.RecentFolders) {
+      foreach (string sFolder in Settings.Cleanup.DriveClean.RecentFolders) {
         lviX = new ListViewItem();
-        lviX.Text = sFolderLoop_iterator;
-        lviX.Tag = sFolderLoop_iterator;
+        lviX.Text = sFolder;
+        lviX.Tag = sFolder;
         lviX.ImageKey = "DP_Category";
         lviX.Group = this.lvDrvLocations.Groups["FOLDERS"];
         this.lvDrvLocations.Items.Add(lviX);

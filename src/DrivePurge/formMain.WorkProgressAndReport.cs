@@ -57,53 +57,53 @@ namespace DrivePurge
             lvTrack.Items.Clear(); lvTrack.Groups.Clear();
             for (int i = 0; i < TrackClean.ResultList.Count; i++)
             {
-                CleanerSysTrack.CResultRecord rExecResult = TrackClean.ResultList[i];
+                CleanerSysTrack.CResultRecord ResultRec = TrackClean.ResultList[i];
 
                 lviItem = new ListViewItem();
-                lviItem.ImageKey = rExecResult.Icon;
+                lviItem.ImageKey = ResultRec.Icon;
                 lviItem.Tag = i;
-                lviItem.Text = rExecResult.TaskTitle;
+                lviItem.Text = ResultRec.TaskTitle;
                 if (Settings.Cleanup.ShowResultGroups)
                 {
                     // Groups are looked up by category name and created on first use, so every
                     // result of one category falls into one group no matter how the results are
                     // ordered.
-                    lviItem.Group = lvTrack.Groups[rExecResult.CategoryName];
+                    lviItem.Group = lvTrack.Groups[ResultRec.CategoryName];
                     if (lviItem.Group == null)
                     {
-                        lviItem.Group = lvTrack.Groups.Add(rExecResult.CategoryName, rExecResult.CategoryTitle);
+                        lviItem.Group = lvTrack.Groups.Add(ResultRec.CategoryName, ResultRec.CategoryTitle);
                     }
-                    lviItem.SubItems.Add(rExecResult.CategoryTitle);
+                    lviItem.SubItems.Add(ResultRec.CategoryTitle);
                 }
                 else
                 {
-                    lviItem.SubItems.Add(rExecResult.CategoryTitle);
+                    lviItem.SubItems.Add(ResultRec.CategoryTitle);
                 }
-                if (rExecResult.RegistryList.Count > 0)
+                if (ResultRec.RegistryList.Count > 0)
                 {
                     // Both counts go to Lng.Str as one string joined by '\0', one part per
                     // placeholder in order, so "{0} / {1}" with "12\03,400" shows as "12 / 3,400".
-                    lviItem.SubItems.Add(Lng.Str("Main.lvSysTrack.ItemCount", "{0} / {1}", rExecResult.CheckedRegistry.ToString("#,##0") + '\0' + rExecResult.RegistryList.Count.ToString("#,##0")));
+                    lviItem.SubItems.Add(Lng.Str("Main.lvSysTrack.ItemCount", "{0} / {1}", ResultRec.CheckedRegistry.ToString("#,##0") + '\0' + ResultRec.RegistryList.Count.ToString("#,##0")));
                 }
                 else
                 {
                     lviItem.SubItems.Add("");
                 }
-                if (rExecResult.FileList.Count > 0)
+                if (ResultRec.FileList.Count > 0)
                 {
-                    lviItem.SubItems.Add(Lng.Str("Main.lvSysTrack.ItemCount", "{0} / {1}", rExecResult.CheckedFiles.ToString("#,##0") + '\0' + rExecResult.FileList.Count.ToString("#,##0")));
+                    lviItem.SubItems.Add(Lng.Str("Main.lvSysTrack.ItemCount", "{0} / {1}", ResultRec.CheckedFiles.ToString("#,##0") + '\0' + ResultRec.FileList.Count.ToString("#,##0")));
                     // Integer division truncates, so a checked size under 1024 bytes shows as "0
                     // KB", and 1536 bytes shows as "1 KB".
-                    lviItem.SubItems.Add(Lng.Str("Lists.FileSizeKB", "{0} KB", (rExecResult.CheckedSize / 1024).ToString("#,##0")));
+                    lviItem.SubItems.Add(Lng.Str("Lists.FileSizeKB", "{0} KB", (ResultRec.CheckedSize / 1024).ToString("#,##0")));
                 }
                 else
                 {
                     lviItem.SubItems.Add("");
                     lviItem.SubItems.Add("");
                 }
-                if (rExecResult.Icon != "")
+                if (ResultRec.Icon != "")
                 {
-                    lviItem.ImageKey = rExecResult.Icon;
+                    lviItem.ImageKey = ResultRec.Icon;
                 }
                 else
                 {
@@ -138,14 +138,14 @@ namespace DrivePurge
             colTrackCleanTask.Width = lvTrack.ClientSize.Width - colTrackCleanCategory.Width - colTrackCleanRegistry.Width - colTrackCleanFiles.Width - colTrackCleanSize.Width - 1;
 
             long lTotalFilesChecked = 0, lTotalSizeChecked = 0, lTotalFilesFound = 0, lTotalSizeFound = 0, lTotalRegChecked = 0, lTotalRegFound = 0;
-            foreach (CleanerSysTrack.CResultRecord rExecResult in TrackClean.ResultList)
+            foreach (CleanerSysTrack.CResultRecord ResultRec in TrackClean.ResultList)
             {
-                lTotalFilesFound += rExecResult.FileList.Count;
-                lTotalSizeFound += rExecResult.TotalSize;
-                lTotalFilesChecked += rExecResult.CheckedFiles;
-                lTotalSizeChecked += rExecResult.CheckedSize;
-                lTotalRegChecked += rExecResult.CheckedRegistry;
-                lTotalRegFound += rExecResult.RegistryList.Count;
+                lTotalFilesFound += ResultRec.FileList.Count;
+                lTotalSizeFound += ResultRec.TotalSize;
+                lTotalFilesChecked += ResultRec.CheckedFiles;
+                lTotalSizeChecked += ResultRec.CheckedSize;
+                lTotalRegChecked += ResultRec.CheckedRegistry;
+                lTotalRegFound += ResultRec.RegistryList.Count;
             }
             lblTrackResultCheckedValue.Text = Lng.Str("Main.lblTrackResultCheckedValue", "{0} Dateien mit {1}", lTotalFilesChecked.ToString("#,##0") + '\0' + Fnc.GetVariableFileSizeString(lTotalSizeChecked));
             lblTrackResultTotalValue.Text = Lng.Str("Main.lblTrackResultTotalValue", "{0} Dateien mit {1}", lTotalFilesFound.ToString("#,##0") + '\0' + Fnc.GetVariableFileSizeString(lTotalSizeFound));
@@ -395,18 +395,18 @@ namespace DrivePurge
         /// </summary>
         bool UpdateSysTrackCategories_IsItemChecked(string sPath, bool bDefault, List<string> slItemState)
         {
-            string[] arrPath;
+            string[] saFields;
             sPath += '|';
             foreach (string sState in slItemState)
             {
                 if (sState.StartsWith(sPath))
                 {
-                    arrPath = sState.Split('|');
-                    if (arrPath.Length >= 3)
+                    saFields = sState.Split('|');
+                    if (saFields.Length >= 3)
                     {
                         // Only "1" counts as checked; any other value in that field means
                         // unchecked, not default.
-                        return (arrPath[2] == "1");
+                        return (saFields[2] == "1");
                     }
                     else
                     {
@@ -422,16 +422,16 @@ namespace DrivePurge
         /// </summary>
         bool UpdateSysTrackCategories_IsItemExpanded(string sPath, bool bDefault, List<string> slItemState)
         {
-            string[] arrPath;
+            string[] saFields;
             sPath += '|';
             foreach (string sState in slItemState)
             {
                 if (sState.StartsWith(sPath))
                 {
-                    arrPath = sState.Split('|');
-                    if (arrPath.Length >= 2)
+                    saFields = sState.Split('|');
+                    if (saFields.Length >= 2)
                     {
-                        return (arrPath[1] == "1");
+                        return (saFields[1] == "1");
                     }
                     else
                     {
