@@ -178,7 +178,7 @@ public static class WinAPI
   {
     SHFILEINFO shinfo = new WinAPI.SHFILEINFO();
     SHGetFileInfo(sFileName, 0, ref shinfo, (UInt32)Marshal.SizeOf(shinfo), (SHGFI_ICON | (bSmall ? SHGFI_SMALLICON : SHGFI_LARGEICON)));
-    if ((Int32)shinfo.hIcon != 0)
+    if (shinfo.hIcon != IntPtr.Zero)
     {
       // Icon.FromHandle does not own the handle, so a copy is returned and the handle destroyed.
       Icon retVal = (Icon)Icon.FromHandle(shinfo.hIcon).Clone();

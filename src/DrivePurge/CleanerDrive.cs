@@ -342,7 +342,7 @@ namespace DrivePurge
             System.String[] saItems = sEntry.Split('|');
             if (saItems.Length >= 2)
             {
-              this.PatternList[i].Checked = (saItems[1] == "1") ? true : false;
+              this.PatternList[i].Checked = (saItems[1] == "1");
             }
             else
             {
@@ -455,7 +455,7 @@ namespace DrivePurge
         catch { }
 
         // Prüfen, ob Datei wirklich weg ist. In ListView löschen, wenn ja
-        bResult = (!System.IO.File.Exists(this.Result.FileList[i].FullPath)) ? true : false;
+        bResult = !System.IO.File.Exists(this.Result.FileList[i].FullPath);
         // Files that still exist, including all files in DebugMode, stay in the list, so the
         // caller can see what was not removed.
         if (bResult) this.Result.FileList.RemoveAt(i);

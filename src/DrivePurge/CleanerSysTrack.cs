@@ -226,7 +226,6 @@ namespace DrivePurge
 
       string  sLine, sCurKey, sCurValue, sCurKeyLC;
       string[]  saParts, saValues;
-      Fnc.GetFileTitle(sFileName);
 
       long  lLineNo = 0;
       CTaskRecord  NewTask = null;

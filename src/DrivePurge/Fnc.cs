@@ -81,7 +81,7 @@ namespace DrivePurge
                 // SetForegroundWindow alone leaves it minimized.
                 if (WinAPI.IsIconic(hWnd) != 0)
                 {
-                    WinAPI.ShowWindow(hWnd, 9);
+                    WinAPI.ShowWindow(hWnd, WinAPI.SW_RESTORE);
                 }
                 WinAPI.SetForegroundWindow(hWnd);
             }
@@ -454,7 +454,7 @@ namespace DrivePurge
             for (int i = 0; i < numbytes; i++)
             {
                 // Each byte becomes exactly two hex digits; 10 gives "A", padded to "0A".
-                sbHex.Append(StrRight("0" + Convert.ToByte(baBytes[i]).ToString("X"), 2));
+                sbHex.Append(StrRight("0" + baBytes[i].ToString("X"), 2));
             }
 
             return sbHex.ToString();

@@ -101,11 +101,6 @@ namespace DrivePurge
         /// </summary>
         private void formCheckRegFiles_Shown(object sender, EventArgs e)
         {
-            // Remember selected index
-            int CurrentFileIndex = -1;
-            if (lvFiles.SelectedIndices.Count == 1)
-                CurrentFileIndex = lvFiles.SelectedIndices[0];
-
             // Update listview
             lvFiles.VirtualListSize = pub_ResultFileList.Count;
             lvFiles.Refresh();
@@ -122,11 +117,6 @@ namespace DrivePurge
 
             // Resize colums to match client space
             colFileName.Width = lvFiles.ClientSize.Width - colFileSize.Width - 1;
-
-            // Remember selected index
-            int CurrentRegistryIndex = -1;
-            if (lvRegistry.SelectedIndices.Count == 1)
-                CurrentRegistryIndex = lvRegistry.SelectedIndices[0];
 
             // Update listview
             lvRegistry.VirtualListSize = pub_ResultRegistryList.Count;
@@ -511,7 +501,7 @@ namespace DrivePurge
 
         private void lvRegistry_VirtualItemsSelectionRangeChanged(object sender, ListViewVirtualItemsSelectionRangeChangedEventArgs e)
         {
-            lvRegistry_SelectedIndexChanged(sender as object, (EventArgs) e);
+            lvRegistry_SelectedIndexChanged(sender, e);
         }
 
         private void pmnuRegistry_Opening(object sender, CancelEventArgs e)

@@ -650,7 +650,7 @@ namespace DrivePurge
 			// The Tag holds the item's index into DriveClean.PatternList, set when the list is
 			// filled. Here it is the only link from a row back to its pattern, because a filtered
 			// category shows only a subset of the patterns.
-			int patID = Convert.ToInt32(e.Item.Tag.ToString());
+			int patID = Convert.ToInt32(e.Item.Tag);
 			DriveClean.PatternList[patID].Checked = e.Item.Checked;
 
 			if (e.Item.Checked)

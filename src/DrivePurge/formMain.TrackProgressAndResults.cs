@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Security.Permissions;
 using System.Security.Principal;
 using System.Runtime.CompilerServices;
-using DrivePurge;
 using Microsoft.Win32;
 #endregion
 
@@ -500,7 +499,7 @@ namespace DrivePurge {
       
       // Benutzerdefinierte Patterns hinzufügen
       string sPattern;
-      CleanerDrive.CPatternRecord PatRec = new CleanerDrive.CPatternRecord();
+      CleanerDrive.CPatternRecord PatRec;
       foreach (string sUserPattern in Settings.Cleanup.DriveClean.UserDefinedPatterns) {
         // Patterns are trimmed and lower-cased, and blank entries are skipped, so whitespace-only
         // settings add nothing.

@@ -492,7 +492,7 @@ namespace DrivePurge {
                 System.Diagnostics.Process newProc = new System.Diagnostics.Process();
                 // The German pages are chosen only for this exact language name; every other
                 // language gets the English page.
-                if (Lng.CurrentLanguage == "Deutsch (intern)") {
+                if (Lng.CurrentLanguage == Lng.DefaultLanguageName) {
                     newProc.StartInfo.FileName = "http://www.vendor-site.example/dldrivepurge.php";
                 } else {
                     newProc.StartInfo.FileName = "http://www.vendor-site.example/en/dldrivepurge.php";
@@ -529,7 +529,7 @@ namespace DrivePurge {
         private void mnuHelpSupport_Click(System.Object sender, EventArgs e) {
             try {
                 System.Diagnostics.Process newProc = new System.Diagnostics.Process();
-                if (Lng.CurrentLanguage == "Deutsch (intern)") {
+                if (Lng.CurrentLanguage == Lng.DefaultLanguageName) {
                     newProc.StartInfo.FileName = "http://www.vendor-site.example/tecdonate.php";
                 } else {
                     newProc.StartInfo.FileName = "http://www.vendor-site.example/en/tecdonate.php";
@@ -631,7 +631,7 @@ namespace DrivePurge {
             if (lvDrvLocations.SelectedIndices.Count == 1) {
                 // This is true only for items with the "DP_Category" image key, which are
                 // user-added folders. Drive entries cannot be removed.
-                CanDelete = !(lvDrvLocations.Items[lvDrvLocations.SelectedIndices[0]].ImageKey != "DP_Category");
+                CanDelete = (lvDrvLocations.Items[lvDrvLocations.SelectedIndices[0]].ImageKey == "DP_Category");
             }
             pmnuLocationsRemove.Enabled = CanDelete;
         }
