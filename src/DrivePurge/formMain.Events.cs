@@ -455,10 +455,8 @@ namespace DrivePurge
 			}
 			else
 			{
-				long iFiles = 0;
-				long iFilesSize = 0;
-				iFiles += DriveClean.Result.FileList.Count;
-				iFilesSize += DriveClean.Result.TotalSize;
+				long iFiles = DriveClean.Result.FileList.Count;
+				long iFilesSize = DriveClean.Result.TotalSize;
 				AddReportLine(EReportType.Normal, Lng.Str("Main.Report.Drive.Analyze.Result",
 				                                          "Es wurden {0} Dateien mit {1} gefunden.", iFiles.ToString("#,##0") + '\0'
 				                                          + Fnc.GetVariableFileSizeString(iFilesSize)));
@@ -484,11 +482,9 @@ namespace DrivePurge
 			pbProgressCurrent.Maximum = 1;
 			long iOriginFiles = DriveClean.Result.CheckedFiles;
 			long iOriginSize  = DriveClean.Result.CheckedSize;
-			long iChkFiles = DriveClean.Result.CheckedFiles;
-			long iChkSize  = DriveClean.Result.CheckedSize;
 			AddReportLine(EReportType.Normal, Lng.Str("Main.Report.Drive.Cleanup.StartInfo",
-			                                          "{0} Dateien mit {1} werden entfernt.", iChkFiles.ToString("#,##0") + '\0'
-			                                          + Fnc.GetVariableFileSizeString(iChkSize)));
+			                                          "{0} Dateien mit {1} werden entfernt.", iOriginFiles.ToString("#,##0") + '\0'
+			                                          + Fnc.GetVariableFileSizeString(iOriginSize)));
 			DriveClean.CleanupPatterns(new CleanerDrive.CleanupPatternStatusHandler(this.DriveCleanupPatternStatusEvent),
 			                           new CleanerDrive.CleanupPatternFileStatusHandler(this.DriveCleanupPatternFileStatusEvent));
 			//remove empty results

@@ -146,9 +146,9 @@ namespace DrivePurge
 		#region "    *** Private variables ***"
         private bool priv_NoPosSizeUpdate = false;
         /// <summary>
-        /// Its name ties it to changing list view check boxes across a multi-item selection. Like
-        /// the other flags here, it must be set back to false when done, or later updates stay held
-        /// back.
+        /// Set from MouseDown to MouseUp while Ctrl or Shift is held over the pattern list;
+        /// lvDrivePatterns_ItemChecked then undoes the check box toggle that extending the
+        /// selection makes.
         /// </summary>
         private bool priv_ListViewMultiSelectCheckBoxAutoChange = false;
         private bool priv_NoHandleListViewItemChecked = false;
