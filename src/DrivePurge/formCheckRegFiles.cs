@@ -493,10 +493,11 @@ namespace DrivePurge
         private void lvRegistry_SelectedIndexChanged(object sender, EventArgs e)
         {
             bool ItemsSelected = lvRegistry.SelectedIndices.Count > 0;
+            bool SingleItemSelected = lvRegistry.SelectedIndices.Count == 1;
 
             tbRegistrySelCheck.Enabled      = ItemsSelected;
             tbRegistrySelUncheck.Enabled    = ItemsSelected;
-            tbRegistryOpenRegEdit.Enabled   = lvRegistry.SelectedIndices.Count == 1;
+            tbRegistryOpenRegEdit.Enabled   = SingleItemSelected;
         }
 
         private void lvRegistry_VirtualItemsSelectionRangeChanged(object sender, ListViewVirtualItemsSelectionRangeChangedEventArgs e)
